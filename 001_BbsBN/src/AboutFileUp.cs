@@ -1,0 +1,80 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Web;
+
+namespace BbsBN
+{
+	public class AboutFileUp:BbsDB.BbsDB
+	{
+		public AboutFileUp()
+		{
+			this.OpenDebug(HttpContext.Current.Response.Output);             
+		}
+		private static string SqlText(string value)
+		{
+			return value==null ? null : value.Replace("'","''");
+		}
+		private static string SqlName(string name)
+		{
+			string[] parts=name.Split('.');
+			for (int i=0;i<parts.Length;i++)
+				parts[i]="["+parts[i].Replace("]","]]")+"]";
+			return string.Join(".",parts);
+		}
+		public DataSet NewsListD(int NewsIdA,string tablename,string tablefield)
+		{
+			string strsql="Select "+SqlName(tablefield)+",JpgImages from "+SqlName(tablename)+"  where "+SqlName(tablefield)+"="+NewsIdA+" ";
+			return ExecuteSqlDs(strsql,tablename);
+		}
+		public int NewsListImages(int NewsIdA,string tablename,string tablefield)
+		{
+			int addimages=0;
+			string strsql="update "+SqlName(tablename)+"  set JpgImages=JpgImages+1";
+			strsql+=" where "+SqlName(tablefield)+"="+NewsIdA+"";
+			addimages=ExecuteSql(strsql);
+			if (addimages==1)
+				return 1;
+			else
+				return 0;
+		}                   
+		public int NewsListImagesU(int NewsIdA,string tablename,string tablefield)
+		{
+			int addimages=0;
+			string strsql="update "+SqlName(tablename)+" set JpgImages=JpgImages-1";
+			strsql+=" where "+SqlName(tablefield)+"="+NewsIdA+"";
+			addimages=ExecuteSql(strsql);
+			if (addimages==1)
+				return 1;
+			else
+				return 0;
+		}
+		public DataSet NewsListF(int NewsIdA,string tablename,string tablefield)
+		{
+			string strsql="Select "+SqlName(tablefield)+",AboutFile from "+SqlName(tablename)+"  where "+SqlName(tablefield)+"="+NewsIdA+" ";
+			return ExecuteSqlDs(strsql,tablename);
+		}
+		public int NewsListFile(int NewsIdA,string tablename,string tablefield,string AboutFileA)
+		{
+			int addfile=0;
+			string strsql="update "+SqlName(tablename)+"  set AboutFile='"+SqlText(AboutFileA)+"'";
+			strsql+=" where "+SqlName(tablefield)+"="+NewsIdA+"";
+			addfile=ExecuteSql(strsql);
+			if (addfile==1)
+				return 1;
+			else
+				return 0;
+		}                 
+		public int NewsListFileE(int NewsIdA,string tablename,string tablefield)
+		{
+			int editFile=0;
+			string strsql="update "+SqlName(tablename)+"  set AboutFile='' ";
+			strsql+=" where "+SqlName(tablefield)+"="+NewsIdA+"";
+			editFile=ExecuteSql(strsql);
+			if (editFile==1)
+				return 1;
+			else
+				return 0;
+		}
+	}
+}

@@ -1,0 +1,32 @@
+namespace Solrizo.DravoLia.Web.manage.loumanage{using System;using System.Drawing;using System.Web;using System.Collections;using System.Web.UI;using System.Web.UI.WebControls;using System.Web.UI.HtmlControls;using System.Text;using Solrizo.Common;using System.Data.SqlClient;using Solrizo.DravoLia.BaseClass; using Solrizo.DravoLia.Business; using Solrizo.DravoLia.Structure; using System.IO;
+
+public class userdel : System.Web.UI.Page
+{
+
+
+#region Web 窗体设计器生成的代码
+	override protected void OnInit(EventArgs e)
+	{
+		//CODEGEN：该调用是 ASP.NET Web 窗体设计器所必需的。
+		InitializeComponent();
+		base.OnInit(e);
+	}
+	
+	/// <summary>
+	/// 设计器支持所需的方法 - 不要使用代码编辑器修改
+	/// 此方法的内容。
+	/// </summary>
+	private void InitializeComponent()
+	{    
+		this.Load += new System.EventHandler(this.Page_Load);
+
+	}
+	#endregion
+
+
+
+	private void Page_Load(object sender, System.EventArgs e)
+	{
+	}
+}
+}

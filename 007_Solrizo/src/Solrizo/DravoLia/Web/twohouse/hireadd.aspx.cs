@@ -1,0 +1,143 @@
+using System;
+
+namespace Solrizo.DravoLia.Web.twohouse
+{
+	/// <summary>
+	/// hireadd 的摘要说明。
+	/// </summary>
+	public class hireadd : parentpage
+	{
+		protected System.Web.UI.WebControls.DropDownList dlzone;
+		protected System.Web.UI.WebControls.DropDownList dltype;
+		protected System.Web.UI.WebControls.DropDownList dlfitment;
+		protected System.Web.UI.WebControls.DropDownList dlhead;
+		protected System.Web.UI.HtmlControls.HtmlTable TABLE1;
+		protected System.Web.UI.HtmlControls.HtmlInputText txname;
+		protected System.Web.UI.HtmlControls.HtmlInputText txaddress;
+		protected System.Web.UI.HtmlControls.HtmlInputText txprice;
+		protected System.Web.UI.HtmlControls.HtmlInputText txprice2;
+		protected System.Web.UI.HtmlControls.HtmlInputText txarea;
+		protected System.Web.UI.HtmlControls.HtmlInputText txarea2;
+		protected System.Web.UI.HtmlControls.HtmlInputText txtotal;
+		protected System.Web.UI.HtmlControls.HtmlInputText txstair;
+		protected System.Web.UI.HtmlControls.HtmlTextArea txset;
+		protected System.Web.UI.HtmlControls.HtmlInputText txtraffic;
+		protected System.Web.UI.HtmlControls.HtmlTextArea txaround;
+		protected System.Web.UI.HtmlControls.HtmlTextArea txmemo;
+		protected System.Web.UI.HtmlControls.HtmlInputText txman;
+		protected System.Web.UI.HtmlControls.HtmlInputText txtel;
+		protected System.Web.UI.HtmlControls.HtmlInputText txmobile;
+		protected System.Web.UI.HtmlControls.HtmlInputText txemail;
+		protected System.Web.UI.HtmlControls.HtmlInputHidden Hidden1;
+		protected System.Web.UI.HtmlControls.HtmlInputButton bnSubmit;
+	
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+			bnSubmit.Attributes.Add("onclick","return CheckFeedback();");
+			Hidden1.Value=Session["Geren.ID"].ToString();
+
+			Solrizo.DravoLia.Business.SysteminfoBN hSysteminfoBN=new Solrizo.DravoLia.Business.SysteminfoBN(this.Page);
+			Solrizo.DravoLia.Structure.SysteminfoDT hSysteminfoDT=hSysteminfoBN.Get(1);
+			int max=hSysteminfoDT.gerennum;
+			Solrizo.DravoLia.Business.HousehireBN hHousehireBN=new Solrizo.DravoLia.Business.HousehireBN(this.Page);
+			hHousehireBN.Querymemsid(Convert.ToInt32(Hidden1.Value));
+			hHousehireBN.Querymemtype("个人");
+			System.Data.DataTable hDt=hHousehireBN.GetList();
+			int maxo=hDt.Rows.Count;
+			if(maxo>=max)
+			{
+				Response.Write("<script>alert('个人会员最多只能发布"+max.ToString()+"条二手房求租信息!');window.location='hirelist.aspx';</script>");
+			}
+			else
+			{
+			    if (!Page.IsPostBack)
+				    getInfo();
+			}
+		}
+
+		//获取下拉框信息
+
+		private void getInfo()
+		{
+			Solrizo.DravoLia.Business.HousedictionaryBN hHousedictionaryBN=new Solrizo.DravoLia.Business.HousedictionaryBN(this.Page);
+			hHousedictionaryBN.Querytypesid(1);
+			System.Data.DataTable tdt=hHousedictionaryBN.GetList();
+			dltype.DataSource=tdt;
+			dltype.DataTextField="typename";
+			dltype.DataValueField="typename";
+
+			hHousedictionaryBN=new Solrizo.DravoLia.Business.HousedictionaryBN(this.Page);
+			hHousedictionaryBN.Querytypesid(2);
+			tdt=hHousedictionaryBN.GetList();
+			dlhead.DataSource=tdt;
+			dlhead.DataTextField="typename";
+			dlhead.DataValueField="typename";
+
+			hHousedictionaryBN=new Solrizo.DravoLia.Business.HousedictionaryBN(this.Page);
+			hHousedictionaryBN.Querytypesid(3);
+			tdt=hHousedictionaryBN.GetList();
+			dlfitment.DataSource=tdt;
+			dlfitment.DataTextField="typename";
+			dlfitment.DataValueField="typename";
+
+			Solrizo.DravoLia.Business.ZoneBN hZoneBN=new Solrizo.DravoLia.Business.ZoneBN(this.Page);
+			dlzone.DataSource=hZoneBN.GetList();
+			dlzone.DataTextField="zonename";
+			dlzone.DataValueField="zonename";
+			DataBind();
+		}
+			
+		protected override void OnInit(System.EventArgs e)
+		{
+			//
+			// CODEGEN: 该调用是 ASP.NET Web 窗体设计器所必需的。
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		/// 设计器支持所需的方法 - 不要使用代码编辑器修改
+		/// 此方法的内容。
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.bnSubmit.ServerClick += new System.EventHandler(this.bnSubmit_ServerClick);
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+
+		private void bnSubmit_ServerClick(object sender, System.EventArgs e)
+		{
+			Solrizo.DravoLia.Business.HousehireBN hHousehireBN=new Solrizo.DravoLia.Business.HousehireBN(this.Page);
+			Solrizo.DravoLia.Structure.HousehireDT hHousehireDT=new Solrizo.DravoLia.Structure.HousehireDT();
+			hHousehireDT.housename=txname.Value;
+			hHousehireDT.housezone=dlzone.SelectedValue;
+			hHousehireDT.type=dltype.SelectedValue;
+			hHousehireDT.sellprice=Convert.ToSingle(txprice.Value);
+			hHousehireDT.sellprice2=Convert.ToSingle(txprice2.Value);
+			hHousehireDT.area=Convert.ToSingle(txarea.Value);
+			hHousehireDT.area2=Convert.ToSingle(txarea2.Value);
+			hHousehireDT.address=txaddress.Value;
+			hHousehireDT.head=dlhead.SelectedValue;
+			hHousehireDT.stair=txstair.Value;
+			hHousehireDT.total=txtotal.Value;
+			hHousehireDT.housestair="第"+hHousehireDT.stair+"层(共"+hHousehireDT.total+"层)";
+			hHousehireDT.houseset=txset.Value;
+			hHousehireDT.aroundset=txaround.Value;
+			hHousehireDT.traffic=txtraffic.Value;
+			hHousehireDT.fitment=dlfitment.SelectedValue;
+			hHousehireDT.regdate=System.DateTime.Now;
+			hHousehireDT.beizhu=txmemo.Value;
+			hHousehireDT.cman=txman.Value;
+			hHousehireDT.ctel=txtel.Value;
+			hHousehireDT.cmobile=txmobile.Value;
+			hHousehireDT.cemail=txemail.Value;
+			hHousehireDT.memsid=Convert.ToInt32(Hidden1.Value);
+			hHousehireDT.memtype="个人";
+			hHousehireDT.sellpriceh=hHousehireDT.sellprice.ToString("0")+"--"+hHousehireDT.sellprice2.ToString("0");
+			hHousehireDT.areah=hHousehireDT.area.ToString("0")+"--"+hHousehireDT.area2.ToString("0");		
+			hHousehireBN.Add(hHousehireDT);
+			Response.Write("<script>alert('添加成功!');window.location='hirelist.aspx';</script>");
+		}
+	}
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Web;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using Solrizo.DravoLia.Business;
+using Solrizo.DravoLia.Structure;
+
+namespace Solrizo.DravoLia.Web.twohouse
+{
+	/// <summary>
+	/// nologin 的摘要说明。
+	/// </summary>
+	public class nologin : System.Web.UI.Page
+	{
+	
+		/// <summary>
+		/// Derives from System.Web.UI.Page rather than parentpage. lendlist redirects here when
+		/// Geren.ID is missing. Content comes from the markup alone.
+		/// </summary>
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+			// 在此处放置用户代码以初始化页面
+		}
+
+		#region Web 窗体设计器生成的代码
+		override protected void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: 该调用是 ASP.NET Web 窗体设计器所必需的。
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		/// 设计器支持所需的方法 - 不要使用代码编辑器修改
+		/// 此方法的内容。
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+		#endregion
+	}
+}

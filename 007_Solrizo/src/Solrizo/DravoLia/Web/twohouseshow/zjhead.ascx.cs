@@ -1,0 +1,51 @@
+using System;
+using System.Data;
+using System.Web;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using Solrizo.Common;
+using Solrizo.DravoLia.Business;
+using Solrizo.DravoLia.Structure;
+using Solrizo.DravoLia.BaseClass;
+
+namespace Solrizo.DravoLia.Web.twohouseshow
+{
+	/// <summary>
+	///		zjhead 的摘要说明。
+	/// </summary>
+	public class zjhead : System.Web.UI.UserControl
+	{
+		public string sid="";
+		public string name="";
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+			// 在此处放置用户代码以初始化页面
+			sid=Request["sid"].ToString();
+			CompanyfdcBN bn=new CompanyfdcBN(this.Page);
+			bn.Queryparam2(sid);
+			DataTable dt=bn.GetList();
+			if(dt.Rows.Count>0)
+				name=dt.Rows[0]["name"].ToString();
+		}
+
+		#region Web 窗体设计器生成的代码
+		protected override void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: 该调用是 ASP.NET Web 窗体设计器所必需的。
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		///		设计器支持所需的方法 - 不要使用代码编辑器修改
+		///		此方法的内容。
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Load += new System.EventHandler(this.Page_Load);
+		}
+		#endregion
+	}
+}

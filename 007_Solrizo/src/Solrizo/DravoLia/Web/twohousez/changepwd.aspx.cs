@@ -1,0 +1,69 @@
+namespace Solrizo.DravoLia.Web.twohousez
+{
+	using System;
+	using System.Web;
+	using System.Web.UI;
+	using System.Web.UI.WebControls;
+	using System.Web.UI.HtmlControls;
+
+	using Solrizo.Common;
+	using Solrizo.DravoLia.Business;
+	using Solrizo.DravoLia.Structure;
+	using Solrizo.DravoLia.BaseClass;
+
+	/// <summary>
+	///		changepwd 的摘要说明。
+	/// </summary>
+	public class changepwd : parentpage
+	{
+		protected System.Web.UI.HtmlControls.HtmlInputText pwd1;
+		protected System.Web.UI.HtmlControls.HtmlInputText pwd2;
+		protected System.Web.UI.HtmlControls.HtmlInputText pwd3;
+		protected System.Web.UI.HtmlControls.HtmlInputButton bnSubmit;
+		protected System.Web.UI.HtmlControls.HtmlInputHidden Hidden1;
+
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+			// 在此处放置用户代码以初始化页面
+			bnSubmit.Attributes.Add("onclick","return CheckFeedback();");
+			Hidden1.Value=Session["Company.ID"].ToString();
+		}
+
+
+		#region Web 窗体设计器生成的代码
+		protected override void OnInit(EventArgs e)
+		{
+			//
+			// CODEGEN: 该调用是 ASP.NET Web 窗体设计器所必需的。
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		///		设计器支持所需的方法 - 不要使用代码编辑器修改
+		///		此方法的内容。
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.bnSubmit.ServerClick += new System.EventHandler(this.bnSubmit_ServerClick);
+			this.Load += new System.EventHandler(this.Page_Load);
+
+		}
+		#endregion
+		private void bnSubmit_ServerClick(object sender, System.EventArgs e)
+		{
+			MembercompanyBN bn=new MembercompanyBN(this.Page);
+			MembercompanyDT mdt=bn.Get(Convert.ToInt32(Hidden1.Value));
+			if(mdt.password!=pwd1.Value)
+				CommonDialog.Show("当前密码输入有误,请重新输入!");
+			else
+			{
+				mdt.password=pwd2.Value;
+				bn.Edit(mdt);
+				CommonDialog.Show("密码修改成功!");
+			}
+
+		}
+	}
+}
