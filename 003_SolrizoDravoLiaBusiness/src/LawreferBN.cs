@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Solrizo.Common;
 using Solrizo.Utils;
-using Solrizo.Common.Config;
 using Solrizo.Common.Database;
 using Solrizo.DravoLia.Structure;
 

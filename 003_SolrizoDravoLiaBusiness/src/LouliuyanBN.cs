@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Solrizo.Common;
 using Solrizo.Utils;
-using Solrizo.Common.Config;
 using Solrizo.Common.Database;
 using Solrizo.DravoLia.Structure;
 

@@ -8,7 +8,9 @@ namespace Solrizo.UI.WebControls
   {
     ClassicHorizontal=0,
     ClassicVertical=1,
-    FreeStyle=2
+    FreeStyle=2,
+    TraditionalStyle=3,
+    ExplorerMenu=4
   }
 
   public enum WebMenuEffect
@@ -27,6 +29,7 @@ namespace Solrizo.UI.WebControls
   public enum WebMenuAlignment
   {
     None = 0,
+    NotSet = 0,
     TopLeft =1,
     TopMiddle=2,
     TopRight =3,

@@ -7,7 +7,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Solrizo.Common;
-using Solrizo.Common.Utility;
 using Solrizo.DravoLia.Business;  
 using Solrizo.DravoLia.Structure;
 using BbsBN;

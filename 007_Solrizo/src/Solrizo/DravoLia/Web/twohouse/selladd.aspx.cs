@@ -13,7 +13,7 @@ namespace Solrizo.DravoLia.Web.twohouse
 	/// <summary>
 	/// selladd 的摘要说明。
 	/// </summary>
-	public class selladd : Solrizo.DravoLia.Web.parentpage
+	public class selladd : parentpage
 	{
 		protected System.Web.UI.WebControls.DropDownList dlzone;
 		protected System.Web.UI.WebControls.DropDownList dltype;

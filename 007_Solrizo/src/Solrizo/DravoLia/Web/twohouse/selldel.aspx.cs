@@ -12,7 +12,7 @@ namespace Solrizo.DravoLia.Web.twohouse
 	/// <summary>
 	/// selldel 的摘要说明。
 	/// </summary>
-	public class selldel : Solrizo.DravoLia.Web.parentpage
+	public class selldel : parentpage
 	{
 		private void Page_Load(object sender, System.EventArgs e)
 		{

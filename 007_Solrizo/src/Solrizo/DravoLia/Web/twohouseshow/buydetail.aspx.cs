@@ -5,12 +5,10 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using FreeTextBoxControls;
-using Solrizo.Log;
 using Solrizo.Utils;
 using Solrizo.Common;
 using Solrizo.DravoLia.Business;
 using Solrizo.DravoLia.Structure;
-using Solrizo.DravoLia.Comm.Web.UI.WebControls;
 namespace Solrizo.DravoLia.Web.twohouseshow
 {
 	/// <summary>

@@ -6,7 +6,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Solrizo.DravoLia.Business;
 using Solrizo.DravoLia.Structure;
-using Solrizo.Log;
 namespace Solrizo.DravoLia.Web.twohouseshow {
 	/// <summary>
 	///		head 的摘要说明。

@@ -8,10 +8,8 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Solrizo.Common;
 using Solrizo.Utils;
-using Solrizo.Log;
 using Solrizo.UI;
 using Solrizo.UI.WebControls;
-using Solrizo.DravoLia.Comm.Web.UI.WebControls;
 using Solrizo.DravoLia.Business;
 using Solrizo.DravoLia.Structure;
 namespace Solrizo.DravoLia.Web.twohouseshow

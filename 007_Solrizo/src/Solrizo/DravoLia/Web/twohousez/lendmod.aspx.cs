@@ -6,7 +6,6 @@ namespace Solrizo.DravoLia.Web.twohousez
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
 	using Solrizo.Common;
-	using BN;
 	using Solrizo.DravoLia.Business;
 	using Solrizo.DravoLia.Structure;
 

@@ -6,10 +6,8 @@ namespace Solrizo.DravoLia.Web.twohousez
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
 	using Solrizo.Common;
-	using BN;
 	using Solrizo.DravoLia.Business;
 	using Solrizo.DravoLia.Structure;
-	using Solrizo.Structure;
 
 	/// <summary>
 	///		selladd 的摘要说明。

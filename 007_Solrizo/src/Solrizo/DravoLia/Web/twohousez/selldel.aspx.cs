@@ -4,7 +4,6 @@ namespace Solrizo.DravoLia.Web.twohousez
 	using System.Web;
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
-	using BN;
 	using Solrizo.DravoLia.Business;
 
 	/// <summary>

@@ -6,12 +6,10 @@ namespace Solrizo.DravoLia.Web.twohousez
 	using System.Web.UI.WebControls;
 	using System.Web.UI.HtmlControls;
 	using Solrizo.Common;
-	using BN;
 	using Solrizo.DravoLia.Business;
 	using Solrizo.DravoLia.DB;
 	using System.Data.SqlClient;
 	using Solrizo.DravoLia.Structure;
-	using Solrizo.Structure;
 
 	/// <summary>
 	///		selllist 的摘要说明。
