@@ -30,7 +30,7 @@ namespace Solrizo.DravoLia.Web.twohouse
 			email=hMemberpersonDT.email;
 			phone=hMemberpersonDT.phone;
 			question=hMemberpersonDT.param1;
-			answer=hMemberpersonDT.param1;
+			answer=hMemberpersonDT.param2;
 			regdate=hMemberpersonDT.regdate.ToShortDateString();
 			switch(hMemberpersonDT.state)
 			{

@@ -1,0 +1,184 @@
+using System;
+using System.Data;
+using Solrizo.DravoLia.Business;
+using Solrizo.DravoLia.Structure;
+using Xunit;
+
+namespace DravoLia.Tests
+{
+	/// <summary>
+	/// Membership jobs (/member) over HTTP, as a browser without scripts runs them.
+	/// </summary>
+	[Collection("site")]
+	public class MemberTests
+	{
+		private static int count;
+
+		private static string NewName(string prefix)
+		{
+			return prefix + DateTime.Now.Ticks % 100000000 + (++count);
+		}
+
+		/// <summary>Registers a person through regperson.aspx: terms, then the form.</summary>
+		public static Browser RegisterPerson(string name, string password)
+		{
+			Browser b = new Browser();
+			b.Get("/member/regperson.aspx");
+			b.Submit("__EVENTTARGET", "Button1");
+			b.Submit("txname", name, "txpwd", password, "txpwd2", password, "txtel", "5550101", "txemail", name + "@mail.example",
+				"txquestion", "宠物", "txanswer", "小黑", "bnSubmit", "注 册");
+			return b;
+		}
+
+		private static Browser RegisterCompany(string name, string type)
+		{
+			Browser b = new Browser();
+			b.Get("/member/regcompany.aspx");
+			b.Submit("__EVENTTARGET", "Button1");
+			b.Submit("rltype", type, "txname", name, "txpwd", "pw", "txpwd2", "pw", "txtel", "5550102", "txemail", name + "@mail.example",
+				"txquestion", "城市", "txanswer", "青岛", "bnSubmit", "注 册");
+			return b;
+		}
+
+		private static MembercompanyDT Company(string name)
+		{
+			MembercompanyBN bn = new MembercompanyBN(null);
+			bn.Queryusername(name);
+			DataTable dt = bn.GetList();
+			MembercompanyDT company = bn.Get(Convert.ToInt32(dt.Rows[0]["sid"]));
+			bn.Dispose();
+			return company;
+		}
+
+		[Fact]
+		public void PersonRegistersAndLandsLoggedIn()
+		{
+			string name = NewName("p");
+			Browser b = RegisterPerson(name, "secret");
+			Assert.Contains("window.location='../twohouse/index.aspx'", b.Html);
+			Assert.Contains(name, b.Get("/twohouse/index.aspx"));
+			Assert.Contains("小黑", b.Html);
+
+			MemberpersonBN bn = new MemberpersonBN(null);
+			bn.Queryusername(name);
+			DataRow row = bn.GetList().Rows[0];
+			Assert.Equal("secret", row["password"]);
+			Assert.Equal(1, row["state"]);
+			Assert.Equal(1, new BbsDB.BbsDB().ExecuteCount("select count(*) from bbsuser where UserCount='" + name + "'"));
+
+			Assert.Contains("该帐号已经存在", RegisterPerson(name, "other").Html);
+		}
+
+		[Fact]
+		public void CompanyRegistersAndLandsOnTheBackOfficeOfItsType()
+		{
+			string[,] landings = {
+				{"1", "/house/index.htm", "top.htm"},
+				{"2", "/twohousez/index.aspx", "selllist.aspx"},
+				{"3", "/zhuang/index.htm", "top.aspx"},
+				{"5", "/wuye/index.htm", "top.aspx"}};
+			for (int i = 0; i < landings.GetLength(0); i++)
+			{
+				string name = NewName("c");
+				Browser b = RegisterCompany(name, landings[i, 0]);
+				Assert.Contains("window.location='" + landings[i, 1] + "'", b.Html);
+				Assert.Contains(landings[i, 2], b.Get(landings[i, 1]));
+				if (landings[i, 1].EndsWith(".htm"))
+				{
+					Assert.Contains(name, b.Get(landings[i, 1].Replace("index.htm", "info.aspx")));
+					if (landings[i, 2] == "top.aspx")
+						Assert.Contains(name, b.Get(landings[i, 1].Replace("index.htm", "top.aspx")));
+				}
+				else
+					Assert.Contains(name, b.Html);
+				MembercompanyDT company = Company(name);
+				Assert.Equal(Convert.ToInt32(landings[i, 0]), company.type);
+				Assert.Equal(0, company.state);
+			}
+		}
+
+		[Fact]
+		public void PersonLogsInThroughTheFormAndThroughThePostedHandler()
+		{
+			string name = NewName("l");
+			RegisterPerson(name, "secret");
+			Browser b = new Browser();
+			b.Get("/member/loginp.aspx");
+			b.Submit("Loginp1$txname", name, "Loginp1$txpwd", "secret", "Loginp1$bnSubmit", "登 录");
+			Assert.EndsWith("/twohouse/index.aspx", b.Url);
+			Assert.Contains(name, b.Html);
+
+			b = new Browser();
+			b.Html = "";
+			b.Url = SiteFixture.Url + "/member/loginp2.aspx";
+			b.Submit("uname", name, "pwd", "secret");
+			Assert.EndsWith("/twohouse/index.aspx", b.Url);
+			Assert.Contains(name, b.Html);
+
+			MemberpersonBN bn = new MemberpersonBN(null);
+			bn.Queryusername(name);
+			Assert.Equal(2, bn.GetList().Rows[0]["loginnum"]);
+		}
+
+		[Fact]
+		public void WrongPasswordIsRefused()
+		{
+			string name = NewName("w");
+			RegisterPerson(name, "secret");
+			Browser b = new Browser();
+			b.Get("/member/loginp.aspx");
+			b.Submit("Loginp1$txname", name, "Loginp1$txpwd", "wrong", "Loginp1$bnSubmit", "登 录");
+			Assert.EndsWith("/member/loginp.aspx", b.Url);
+			Assert.Contains("密码错误", b.Html);
+			Assert.Contains("您还没有登录", b.Get("/twohouse/index.aspx"));
+		}
+
+		[Fact]
+		public void CompanyLogsInOnceItsAccountIsOpened()
+		{
+			string name = NewName("o");
+			RegisterCompany(name, "2");
+			Browser b = new Browser();
+			b.Get("/member/login.aspx");
+			b.Submit("Loginc1$txname", name, "Loginc1$txpwd", "pw", "Loginc1$bnSubmit", "登 录");
+			Assert.Contains("尚未开通", b.Html);
+
+			MembercompanyDT company = Company(name);
+			company.state = 1;
+			MembercompanyBN bn = new MembercompanyBN(null);
+			bn.Edit(company);
+			bn.Dispose();
+
+			b.Get("/member/login.aspx");
+			b.Submit("Loginc1$txname", name, "Loginc1$txpwd", "pw", "Loginc1$bnSubmit", "登 录");
+			Assert.EndsWith("/twohousez/index.aspx", b.Url);
+			Assert.Contains(name, b.Html);
+
+			b = new Browser();
+			b.Html = "";
+			b.Url = SiteFixture.Url + "/member/loginc2.aspx";
+			b.Submit("uname", name, "pwd", "pw");
+			Assert.EndsWith("/twohousez/index.aspx", b.Url);
+			Assert.Equal(2, Company(name).loginnum);
+		}
+
+		[Fact]
+		public void MembersRecoverTheirPasswords()
+		{
+			string person = NewName("f");
+			RegisterPerson(person, "secret");
+			Browser b = new Browser();
+			b.Get("/member/forgetp.aspx");
+			b.Submit("txname", person, "txquestion", "宠物", "txanswer", "小黑", "bnSubmit", "取回密码");
+			Assert.Contains("<b id=\"pwd\">secret</b>", b.Html);
+			b.Submit("txname", person, "txquestion", "宠物", "txanswer", "小白", "bnSubmit", "取回密码");
+			Assert.Contains("密码取回失败", b.Html);
+
+			string company = NewName("g");
+			RegisterCompany(company, "3");
+			b.Get("/member/forgetc.aspx");
+			b.Submit("txname", company, "txquestion", "城市", "txanswer", "青岛", "bnSubmit", "取回密码");
+			Assert.Contains("<b id=\"pwd\">pw</b>", b.Html);
+		}
+	}
+}

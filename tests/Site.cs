@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Web;
+using System.Web.Configuration;
+using Xunit;
+
+namespace DravoLia.Tests
+{
+	/// <summary>
+	/// Starts the site as the README does (site.sh, built already by dotnet test) with a new database,
+	/// and stops it after the tests of the "site" collection.
+	/// </summary>
+	public class SiteFixture : IDisposable
+	{
+		public const string Url = "http://127.0.0.1:8080";
+
+		public SiteFixture()
+		{
+			KeepAppConfig();
+			Run("start");
+		}
+
+		/// <summary>
+		/// Mono's System.Web puts its own configuration system in place the first time HttpUtility is
+		/// used, and that one doesn't read this test assembly's config file: put the old one back.
+		/// </summary>
+		private static void KeepAppConfig()
+		{
+			HttpUtility.HtmlEncode("");
+			BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Static;
+			object old = typeof(WebConfigurationManager).GetField("oldConfig", hidden).GetValue(null);
+			typeof(ConfigurationSettings).GetMethod("ChangeConfigurationSystem", hidden).Invoke(null, new object[] { old });
+			Type client = Type.GetType("System.Configuration.ClientConfigurationSystem, System.Configuration");
+			typeof(ConfigurationManager).GetField("configSystem", hidden).SetValue(null, Activator.CreateInstance(client, true));
+		}
+
+		public void Dispose()
+		{
+			Run("stop");
+		}
+
+		private static void Run(string verb)
+		{
+			string root = AppDomain.CurrentDomain.BaseDirectory;
+			while (!File.Exists(Path.Combine(root, "site.sh")))
+				root = Path.GetDirectoryName(root.TrimEnd('/'));
+			ProcessStartInfo info = new ProcessStartInfo("bash", "site.sh " + verb);
+			info.WorkingDirectory = root;
+			info.UseShellExecute = false;
+			info.EnvironmentVariables["RUN_DIR"] = Path.Combine(root, "tests/bin/run");
+			info.EnvironmentVariables["NO_BUILD"] = "1";
+			Process p = Process.Start(info);
+			p.WaitForExit();
+			if (p.ExitCode != 0)
+				throw new Exception("site.sh " + verb + " failed");
+		}
+	}
+
+	[CollectionDefinition("site")]
+	public class SiteCollection : ICollectionFixture<SiteFixture>
+	{
+	}
+
+	/// <summary>
+	/// A browser without scripts: keeps cookies, follows redirects, posts a page's form back with
+	/// its hidden fields.
+	/// </summary>
+	public class Browser
+	{
+		private CookieContainer cookies = new CookieContainer();
+		public string Url;
+		public string Html;
+
+		public string Get(string path)
+		{
+			return Send(new Uri(new Uri(SiteFixture.Url), path).ToString(), null);
+		}
+
+		/// <summary>
+		/// Posts the current page's form back with its hidden fields and the given name/value pairs.
+		/// </summary>
+		public string Submit(params string[] nameValues)
+		{
+			Dictionary<string, string> fields = new Dictionary<string, string>();
+			foreach (Match m in Regex.Matches(Html, "<input[^>]*type=\"hidden\"[^>]*>", RegexOptions.IgnoreCase))
+			{
+				Match name = Regex.Match(m.Value, "name=\"([^\"]*)\"");
+				Match value = Regex.Match(m.Value, "value=\"([^\"]*)\"");
+				if (name.Success)
+					fields[name.Groups[1].Value] = value.Success ? HttpUtility.HtmlDecode(value.Groups[1].Value) : "";
+			}
+			for (int i = 0; i < nameValues.Length; i += 2)
+				fields[nameValues[i]] = nameValues[i + 1];
+			StringBuilder body = new StringBuilder();
+			foreach (KeyValuePair<string, string> field in fields)
+				body.Append((body.Length > 0 ? "&" : "") + HttpUtility.UrlEncode(field.Key) + "=" + HttpUtility.UrlEncode(field.Value));
+			return Send(Url, body.ToString());
+		}
+
+		private string Send(string url, string body)
+		{
+			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+			request.CookieContainer = cookies;
+			if (body != null)
+			{
+				request.Method = "POST";
+				request.ContentType = "application/x-www-form-urlencoded";
+				byte[] bytes = Encoding.UTF8.GetBytes(body);
+				using (Stream s = request.GetRequestStream())
+					s.Write(bytes, 0, bytes.Length);
+			}
+			using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+			using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+			{
+				Url = response.ResponseUri.ToString();
+				Html = reader.ReadToEnd();
+			}
+			return Html;
+		}
+	}
+}
