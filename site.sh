@@ -25,12 +25,13 @@ wait_for() { # url-or-port, what
 		sleep 1
 	done
 	echo "$2 did not start; see $run" >&2
+	stop
 	exit 1
 }
 
 start() {
 	stop
-	[ -n "${NO_BUILD:-}" ] || dotnet build -v q -nologo DravoLia.slnx
+	dotnet build -v q -nologo DravoLia.slnx
 	mkdir -p "$run"
 	rm -f "$run/dravolia.db"*
 	dotnet stubs/sqlserver/bin/Debug/sqlserver.dll $SQL_PORT "$run/dravolia.db" db/schema.sql db/seed.sql \

@@ -14,7 +14,7 @@ using Xunit;
 namespace DravoLia.Tests
 {
 	/// <summary>
-	/// Starts the site as the README does (site.sh, built already by dotnet test) with a new database,
+	/// Starts the site as the README does (site.sh) with a new database,
 	/// and stops it after the tests of the "site" collection.
 	/// </summary>
 	public class SiteFixture : IDisposable
@@ -55,7 +55,6 @@ namespace DravoLia.Tests
 			info.WorkingDirectory = root;
 			info.UseShellExecute = false;
 			info.EnvironmentVariables["RUN_DIR"] = Path.Combine(root, "tests/bin/run");
-			info.EnvironmentVariables["NO_BUILD"] = "1";
 			Process p = Process.Start(info);
 			p.WaitForExit();
 			if (p.ExitCode != 0)
