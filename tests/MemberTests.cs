@@ -40,6 +40,14 @@ namespace DravoLia.Tests
 			return b;
 		}
 
+		private static Browser Login(string page, string control, string name, string password)
+		{
+			Browser b = new Browser();
+			b.Get(page);
+			b.Submit(control + "$txname", name, control + "$txpwd", password, control + "$bnSubmit", "登 录");
+			return b;
+		}
+
 		private static MembercompanyDT Company(string name)
 		{
 			MembercompanyBN bn = new MembercompanyBN(null);
@@ -102,16 +110,12 @@ namespace DravoLia.Tests
 		{
 			string name = NewName("l");
 			RegisterPerson(name, "secret");
-			Browser b = new Browser();
-			b.Get("/member/loginp.aspx");
-			b.Submit("Loginp1$txname", name, "Loginp1$txpwd", "secret", "Loginp1$bnSubmit", "登 录");
+			Browser b = Login("/member/loginp.aspx", "Loginp1", name, "secret");
 			Assert.EndsWith("/twohouse/index.aspx", b.Url);
 			Assert.Contains(name, b.Html);
 
 			b = new Browser();
-			b.Html = "";
-			b.Url = SiteFixture.Url + "/member/loginp2.aspx";
-			b.Submit("uname", name, "pwd", "secret");
+			b.Post("/member/loginp2.aspx", "uname", name, "pwd", "secret");
 			Assert.EndsWith("/twohouse/index.aspx", b.Url);
 			Assert.Contains(name, b.Html);
 
@@ -125,9 +129,7 @@ namespace DravoLia.Tests
 		{
 			string name = NewName("w");
 			RegisterPerson(name, "secret");
-			Browser b = new Browser();
-			b.Get("/member/loginp.aspx");
-			b.Submit("Loginp1$txname", name, "Loginp1$txpwd", "wrong", "Loginp1$bnSubmit", "登 录");
+			Browser b = Login("/member/loginp.aspx", "Loginp1", name, "wrong");
 			Assert.EndsWith("/member/loginp.aspx", b.Url);
 			Assert.Contains("密码错误", b.Html);
 			Assert.Contains("您还没有登录", b.Get("/twohouse/index.aspx"));
@@ -138,10 +140,7 @@ namespace DravoLia.Tests
 		{
 			string name = NewName("o");
 			RegisterCompany(name, "2");
-			Browser b = new Browser();
-			b.Get("/member/login.aspx");
-			b.Submit("Loginc1$txname", name, "Loginc1$txpwd", "pw", "Loginc1$bnSubmit", "登 录");
-			Assert.Contains("尚未开通", b.Html);
+			Assert.Contains("尚未开通", Login("/member/login.aspx", "Loginc1", name, "pw").Html);
 
 			MembercompanyDT company = Company(name);
 			company.state = 1;
@@ -149,15 +148,12 @@ namespace DravoLia.Tests
 			bn.Edit(company);
 			bn.Dispose();
 
-			b.Get("/member/login.aspx");
-			b.Submit("Loginc1$txname", name, "Loginc1$txpwd", "pw", "Loginc1$bnSubmit", "登 录");
+			Browser b = Login("/member/login.aspx", "Loginc1", name, "pw");
 			Assert.EndsWith("/twohousez/index.aspx", b.Url);
 			Assert.Contains(name, b.Html);
 
 			b = new Browser();
-			b.Html = "";
-			b.Url = SiteFixture.Url + "/member/loginc2.aspx";
-			b.Submit("uname", name, "pwd", "pw");
+			b.Post("/member/loginc2.aspx", "uname", name, "pwd", "pw");
 			Assert.EndsWith("/twohousez/index.aspx", b.Url);
 			Assert.Equal(2, Company(name).loginnum);
 		}

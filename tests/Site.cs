@@ -83,6 +83,16 @@ namespace DravoLia.Tests
 		}
 
 		/// <summary>
+		/// Posts a form of another site (no hidden fields) to the page at path.
+		/// </summary>
+		public string Post(string path, params string[] nameValues)
+		{
+			Html = "";
+			Url = new Uri(new Uri(SiteFixture.Url), path).ToString();
+			return Submit(nameValues);
+		}
+
+		/// <summary>
 		/// Posts the current page's form back with its hidden fields and the given name/value pairs.
 		/// </summary>
 		public string Submit(params string[] nameValues)
