@@ -19,7 +19,7 @@ stop() {
 	done
 }
 
-wait_for() { # url-or-port, what
+wait_for() { # url, what
 	for i in $(seq 1 120); do
 		if curl -sf -o /dev/null "$1"; then return 0; fi
 		sleep 1
