@@ -45,6 +45,7 @@ error_log $run/nginx.log;
 events {}
 http {
 	access_log off;
+	charset utf-8;
 	client_body_temp_path $run/tmp;
 	client_max_body_size 20m;
 	server {

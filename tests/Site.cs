@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -9,6 +10,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Configuration;
+using Solrizo.Common;
 using Xunit;
 
 namespace DravoLia.Tests
@@ -132,6 +134,22 @@ namespace DravoLia.Tests
 				Html = reader.ReadToEnd();
 			}
 			return Html;
+		}
+	}
+
+	/// <summary>
+	/// Reads what the pages wrote, straight from the database.
+	/// </summary>
+	public static class Db
+	{
+		/// <summary>The first row the query returns, or null.</summary>
+		public static DataRow Row(string sql)
+		{
+			using (DBAccess db = new DBAccess())
+			{
+				DataTable dt = db.RunProcedure(sql, "row");
+				return dt.Rows.Count == 0 ? null : dt.Rows[0];
+			}
 		}
 	}
 }
