@@ -45,7 +45,12 @@ error_log $run/nginx.log;
 events {}
 http {
 	access_log off;
-	charset utf-8;
+	# the pages are utf-8 (web.config), which Mono doesn't say; the built static pages say gb2312 themselves
+	map \$uri \$page_charset {
+		~\.aspx\$ utf-8;
+		default "";
+	}
+	charset \$page_charset;
 	client_body_temp_path $run/tmp;
 	client_max_body_size 20m;
 	server {
