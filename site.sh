@@ -60,6 +60,7 @@ http {
 }
 CONF
 	mkdir -p "$run/tmp"
+	mkdir -p "$web/upimage"  # uploaded pictures: runtime data, not in git
 	nginx -p "$run" -c "$run/nginx.conf"
 	wait_for "http://127.0.0.1:$WEB_PORT/member/loginp.aspx" "the site"
 	echo "http://127.0.0.1:$WEB_PORT/"

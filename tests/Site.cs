@@ -135,6 +135,49 @@ namespace DravoLia.Tests
 			}
 			return Html;
 		}
+
+		/// <summary>
+		/// Posts the current page's form back as multipart/form-data with one file, as an upload button does.
+		/// </summary>
+		public string SubmitFile(string fileField, string fileName, byte[] file, params string[] nameValues)
+		{
+			string boundary = "----" + Guid.NewGuid().ToString("N");
+			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Url);
+			request.CookieContainer = cookies;
+			request.Method = "POST";
+			request.ContentType = "multipart/form-data; boundary=" + boundary;
+			MemoryStream body = new MemoryStream();
+			Dictionary<string, string> fields = new Dictionary<string, string>();
+			foreach (Match m in Regex.Matches(Html, "<input[^>]*type=\"hidden\"[^>]*>", RegexOptions.IgnoreCase))
+			{
+				Match name = Regex.Match(m.Value, "name=\"([^\"]*)\"");
+				Match value = Regex.Match(m.Value, "value=\"([^\"]*)\"");
+				if (name.Success)
+					fields[name.Groups[1].Value] = value.Success ? HttpUtility.HtmlDecode(value.Groups[1].Value) : "";
+			}
+			for (int i = 0; i < nameValues.Length; i += 2)
+				fields[nameValues[i]] = nameValues[i + 1];
+			foreach (KeyValuePair<string, string> field in fields)
+			{
+				byte[] part = Encoding.UTF8.GetBytes("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + field.Key + "\"\r\n\r\n" + field.Value + "\r\n");
+				body.Write(part, 0, part.Length);
+			}
+			byte[] head = Encoding.UTF8.GetBytes("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fileField + "\"; filename=\"" + fileName
+				+ "\"\r\nContent-Type: application/octet-stream\r\n\r\n");
+			body.Write(head, 0, head.Length);
+			body.Write(file, 0, file.Length);
+			byte[] end = Encoding.UTF8.GetBytes("\r\n--" + boundary + "--\r\n");
+			body.Write(end, 0, end.Length);
+			using (Stream s = request.GetRequestStream())
+				body.WriteTo(s);
+			using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+			using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+			{
+				Url = response.ResponseUri.ToString();
+				Html = reader.ReadToEnd();
+			}
+			return Html;
+		}
 	}
 
 	/// <summary>

@@ -47,8 +47,8 @@ namespace Solrizo.DravoLia.Web.lawp
 				txurl.Value=dt.url;
 				txemail.Value=dt.email;
 				txcontent.Value=dt.content;
-				pic1old.Text=dt.param1;
-				pic2old.Text=dt.logo ;
+				pic1old.Text=pic1new.Text=dt.param1;
+				pic2old.Text=pic2new.Text=dt.logo ;
 			}
 		}
 
