@@ -1,0 +1,28 @@
+<%@ Page language="c#" Codebehind="hiredetail.aspx.cs" AutoEventWireup="false" Inherits="Solrizo.DravoLia.Web.lendshow.hiredetail" %>
+<%@ Register TagPrefix="uc1" TagName="head" Src="head.ascx" %>
+<html>
+<head>
+<title>房屋求租 <%=txname%></title>
+<meta http-equiv="Content-Type" content="text/html; charset=utf-8">
+</head>
+<body>
+<form id="Form1" method="post" runat="server">
+<input type="hidden" id="Hidden1" runat="server">
+<uc1:head id="Head1" runat="server"></uc1:head>
+<h3><%=txname%></h3>
+<table border="1" cellspacing="0" cellpadding="4">
+	<tr><td>编号</td><td><%=sid%></td><td>发布日期</td><td><%=regdate%></td></tr>
+	<tr><td>区域</td><td><%=dlzone%></td><td>地址</td><td><%=txaddress%></td></tr>
+	<tr><td>户型</td><td><%=dltype%></td><td>朝向</td><td><%=dlhead%></td></tr>
+	<tr><td>装修</td><td><%=dlfitment%></td><td>楼层</td><td><%=txstair%> / <%=txtotal%></td></tr>
+	<tr><td>租金</td><td><%=txprice%>--<%=txprice2%> 元/月</td><td>面积</td><td><%=txarea%>--<%=txarea2%> 平方米</td></tr>
+	<tr><td>交通状况</td><td colspan="3"><%=txtraffic%></td></tr>
+	<tr><td>房屋配套</td><td colspan="3"><%=txset%></td></tr>
+	<tr><td>周边环境</td><td colspan="3"><%=txaround%></td></tr>
+	<tr><td>备注</td><td colspan="3"><%=txmemo%></td></tr>
+	<tr><td>联系人</td><td><%=txman%></td><td>联系电话</td><td><%=txtel%></td></tr>
+	<tr><td>手机</td><td><%=txmobile%></td><td>电子邮件</td><td><%=txemail%></td></tr>
+</table>
+</form>
+</body>
+</html>

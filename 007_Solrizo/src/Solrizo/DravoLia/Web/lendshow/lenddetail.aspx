@@ -1,0 +1,29 @@
+<%@ Page language="c#" Codebehind="lenddetail.aspx.cs" AutoEventWireup="false" Inherits="Solrizo.DravoLia.Web.lendshow.lenddetail" %>
+<%@ Register TagPrefix="uc1" TagName="head" Src="head.ascx" %>
+<html>
+<head>
+<title>房屋出租 <%=txname%></title>
+<meta http-equiv="Content-Type" content="text/html; charset=utf-8">
+</head>
+<body>
+<form id="Form1" method="post" runat="server">
+<input type="hidden" id="Hidden1" runat="server">
+<uc1:head id="Head1" runat="server"></uc1:head>
+<h3><%=txname%></h3>
+<table border="1" cellspacing="0" cellpadding="4">
+	<tr><td>编号</td><td><%=sid%> <%=bianhao%></td><td>发布日期</td><td><%=regdate%></td></tr>
+	<tr><td>区域</td><td><%=dlzone%></td><td>地址</td><td><%=txaddress%></td></tr>
+	<tr><td>户型</td><td><%=dltype%></td><td>朝向</td><td><%=dlhead%></td></tr>
+	<tr><td>装修</td><td><%=dlfitment%></td><td>建筑年代</td><td><%=txyear%></td></tr>
+	<tr><td>租金</td><td><%=txprice%> 元/月</td><td>面积</td><td><%=txarea%> 平方米</td></tr>
+	<tr><td>楼层</td><td><%=txstair%> / <%=txtotal%></td><td>交通状况</td><td><%=txtraffic%></td></tr>
+	<tr><td>房屋配套</td><td colspan="3"><%=txset%></td></tr>
+	<tr><td>周边环境</td><td colspan="3"><%=txaround%></td></tr>
+	<tr><td>备注</td><td colspan="3"><%=txmemo%></td></tr>
+	<tr><td>来源</td><td><%=memtype%></td><td>公司名称</td><td><% if(csid!="") { %><a href="/twohouseshow/indexz.aspx?sid=<%=csid%>"><%=cname%></a><% } %></td></tr>
+	<tr><td>联系人</td><td><%=txman%></td><td>联系电话</td><td><%=txtel%></td></tr>
+	<tr><td>手机</td><td><%=txmobile%></td><td>电子邮件</td><td><%=txemail%></td></tr>
+</table>
+</form>
+</body>
+</html>
