@@ -150,7 +150,7 @@ namespace Solrizo.DravoLia.Web.company
 				switch(typesid.Text)
 				{
 					case "2":
-					html.Append("·<a href=/twohouseshow/index.aspx?sid="+sid+" target=_blank>"+title+"</a>");
+					html.Append("·<a href=/twohouseshow/indexz.aspx?sid="+sid+" target=_blank>"+title+"</a>");
 					break;
 					case "3":
 					html.Append("·<a href=/zhuangshow/index.aspx?sid="+sid+" target=_blank>"+title+"</a>");

@@ -276,6 +276,11 @@ namespace Solrizo.DravoLia.Web.houseshow
         private void InitializeComponent()
         {
             this.Load += new System.EventHandler(this.Page_Load);
+            this.lbtn_first.Command += new System.Web.UI.WebControls.CommandEventHandler(this.pageBtn_Command);
+            this.lbtn_pre.Command += new System.Web.UI.WebControls.CommandEventHandler(this.pageBtn_Command);
+            this.lbtn_next.Command += new System.Web.UI.WebControls.CommandEventHandler(this.pageBtn_Command);
+            this.lbtn_last.Command += new System.Web.UI.WebControls.CommandEventHandler(this.pageBtn_Command);
+            this.drp_PageJumping.SelectedIndexChanged += new System.EventHandler(this.drp_PageJumping_SelectedIndexChanged);
  
         }
         #endregion
