@@ -81,7 +81,7 @@ namespace DravoLia.Tests
 
 		public string Get(string path)
 		{
-			return Send(new Uri(new Uri(SiteFixture.Url), path).ToString(), null);
+			return Send(new Uri(new Uri(SiteFixture.Url), path).ToString(), null, null);
 		}
 
 		/// <summary>
@@ -99,41 +99,10 @@ namespace DravoLia.Tests
 		/// </summary>
 		public string Submit(params string[] nameValues)
 		{
-			Dictionary<string, string> fields = new Dictionary<string, string>();
-			foreach (Match m in Regex.Matches(Html, "<input[^>]*type=\"hidden\"[^>]*>", RegexOptions.IgnoreCase))
-			{
-				Match name = Regex.Match(m.Value, "name=\"([^\"]*)\"");
-				Match value = Regex.Match(m.Value, "value=\"([^\"]*)\"");
-				if (name.Success)
-					fields[name.Groups[1].Value] = value.Success ? HttpUtility.HtmlDecode(value.Groups[1].Value) : "";
-			}
-			for (int i = 0; i < nameValues.Length; i += 2)
-				fields[nameValues[i]] = nameValues[i + 1];
 			StringBuilder body = new StringBuilder();
-			foreach (KeyValuePair<string, string> field in fields)
+			foreach (KeyValuePair<string, string> field in Fields(nameValues))
 				body.Append((body.Length > 0 ? "&" : "") + HttpUtility.UrlEncode(field.Key) + "=" + HttpUtility.UrlEncode(field.Value));
-			return Send(Url, body.ToString());
-		}
-
-		private string Send(string url, string body)
-		{
-			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-			request.CookieContainer = cookies;
-			if (body != null)
-			{
-				request.Method = "POST";
-				request.ContentType = "application/x-www-form-urlencoded";
-				byte[] bytes = Encoding.UTF8.GetBytes(body);
-				using (Stream s = request.GetRequestStream())
-					s.Write(bytes, 0, bytes.Length);
-			}
-			using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
-			using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-			{
-				Url = response.ResponseUri.ToString();
-				Html = reader.ReadToEnd();
-			}
-			return Html;
+			return Send(Url, "application/x-www-form-urlencoded", Encoding.UTF8.GetBytes(body.ToString()));
 		}
 
 		/// <summary>
@@ -142,22 +111,8 @@ namespace DravoLia.Tests
 		public string SubmitFile(string fileField, string fileName, byte[] file, params string[] nameValues)
 		{
 			string boundary = "----" + Guid.NewGuid().ToString("N");
-			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Url);
-			request.CookieContainer = cookies;
-			request.Method = "POST";
-			request.ContentType = "multipart/form-data; boundary=" + boundary;
 			MemoryStream body = new MemoryStream();
-			Dictionary<string, string> fields = new Dictionary<string, string>();
-			foreach (Match m in Regex.Matches(Html, "<input[^>]*type=\"hidden\"[^>]*>", RegexOptions.IgnoreCase))
-			{
-				Match name = Regex.Match(m.Value, "name=\"([^\"]*)\"");
-				Match value = Regex.Match(m.Value, "value=\"([^\"]*)\"");
-				if (name.Success)
-					fields[name.Groups[1].Value] = value.Success ? HttpUtility.HtmlDecode(value.Groups[1].Value) : "";
-			}
-			for (int i = 0; i < nameValues.Length; i += 2)
-				fields[nameValues[i]] = nameValues[i + 1];
-			foreach (KeyValuePair<string, string> field in fields)
+			foreach (KeyValuePair<string, string> field in Fields(nameValues))
 			{
 				byte[] part = Encoding.UTF8.GetBytes("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + field.Key + "\"\r\n\r\n" + field.Value + "\r\n");
 				body.Write(part, 0, part.Length);
@@ -168,8 +123,37 @@ namespace DravoLia.Tests
 			body.Write(file, 0, file.Length);
 			byte[] end = Encoding.UTF8.GetBytes("\r\n--" + boundary + "--\r\n");
 			body.Write(end, 0, end.Length);
-			using (Stream s = request.GetRequestStream())
-				body.WriteTo(s);
+			return Send(Url, "multipart/form-data; boundary=" + boundary, body.ToArray());
+		}
+
+		/// <summary>The current page's hidden fields, with the given name/value pairs over them.</summary>
+		private Dictionary<string, string> Fields(string[] nameValues)
+		{
+			Dictionary<string, string> fields = new Dictionary<string, string>();
+			foreach (Match m in Regex.Matches(Html, "<input[^>]*type=\"hidden\"[^>]*>", RegexOptions.IgnoreCase))
+			{
+				Match name = Regex.Match(m.Value, "name=\"([^\"]*)\"");
+				Match value = Regex.Match(m.Value, "value=\"([^\"]*)\"");
+				if (name.Success)
+					fields[name.Groups[1].Value] = value.Success ? HttpUtility.HtmlDecode(value.Groups[1].Value) : "";
+			}
+			for (int i = 0; i < nameValues.Length; i += 2)
+				fields[nameValues[i]] = nameValues[i + 1];
+			return fields;
+		}
+
+		/// <summary>GETs the url, or POSTs the body when there is one.</summary>
+		private string Send(string url, string contentType, byte[] body)
+		{
+			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+			request.CookieContainer = cookies;
+			if (body != null)
+			{
+				request.Method = "POST";
+				request.ContentType = contentType;
+				using (Stream s = request.GetRequestStream())
+					s.Write(body, 0, body.Length);
+			}
 			using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
 			using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
 			{
