@@ -46,8 +46,8 @@ namespace DravoLia.Tests
 			return sid;
 		}
 
-		/// <summary>A project of an opened developer in district 2, with a floor plan and an album picture.</summary>
-		private static int Project(string name)
+		/// <summary>A project of an opened developer in district 2, with a floor plan and an album picture if asked.</summary>
+		private static int Project(string name, bool pictures)
 		{
 			LoupanDT project = new LoupanDT();
 			project.name = name;
@@ -60,7 +60,7 @@ namespace DravoLia.Tests
 			int sid = bn.AddId(project);
 			bn.Dispose();
 			LoupanimageBN images = new LoupanimageBN(null);
-			for (int type = 2; type <= 3; type++)
+			for (int type = 2; pictures && type <= 3; type++)
 			{
 				LoupanimageDT image = new LoupanimageDT();
 				image.loupanid = sid;
@@ -110,7 +110,7 @@ namespace DravoLia.Tests
 		public void VisitorBrowsesADistrictsProjectsAndOpensOneWithItsPictures()
 		{
 			string name = NewName("楼盘");
-			int sid = Project(name);
+			int sid = Project(name, true);
 			Browser b = new Browser();
 			Assert.Contains("housedetail.aspx?sid=" + sid + "\" target=\"_blank\">" + name + "<", b.Get("/houseshow/houselist.aspx?sid=2"));
 			Assert.Contains("城西区楼盘", b.Html);
@@ -154,7 +154,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AProjectIsRatedOncePerAddress()
 		{
-			int sid = Project(NewName("评分"));
+			int sid = Project(NewName("评分"), true);
 			Browser b = new Browser();
 			b.Get("/houseshow/housescore.aspx?sid=" + sid);
 			b.Submit("rprice", "5", "rhousetype", "4", "rwuye", "3", "rquality", "3", "rtraffic", "2", "rinvironment", "1", "Button1", "提交评分");
@@ -173,7 +173,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void ACommentShowsOnTheProjectAndInItsCommentList()
 		{
-			int sid = Project(NewName("留言"));
+			int sid = Project(NewName("留言"), false);
 			Browser b = new Browser();
 			b.Get("/houseshow/housedetail.aspx?sid=" + sid);
 			b.Submit("txNichen", "", "txContent", "");

@@ -30,13 +30,13 @@
 		<h4>配套设施</h4><div><%=txpeitao%></div>
 		<h4>建材设备</h4><div><%=txjiancai%></div>
 		<h4>户型图</h4>
-		<asp:DataList id="dlHuxing" runat="server" RepeatColumns="4">
+		<asp:DataList id="dlHuxing" runat="server" EnableViewState="False" RepeatColumns="4">
 			<ItemTemplate>
 				<a href="showimage.aspx?sid=<%# DataBinder.Eval(Container.DataItem, "sid") %>" target="_blank"><img src="/upimage/<%# DataBinder.Eval(Container.DataItem, "filename") %>" width="120" border="0"></a>
 			</ItemTemplate>
 		</asp:DataList>
 		<h4>楼盘相册</h4>
-		<asp:DataList id="dlXiangce" runat="server" RepeatColumns="4">
+		<asp:DataList id="dlXiangce" runat="server" EnableViewState="False" RepeatColumns="4">
 			<ItemTemplate>
 				<a href="showimage.aspx?sid=<%# DataBinder.Eval(Container.DataItem, "sid") %>" target="_blank"><img src="/upimage/<%# DataBinder.Eval(Container.DataItem, "filename") %>" width="120" border="0"></a>
 			</ItemTemplate>
