@@ -17,7 +17,7 @@ namespace BbsDB
 		
 		}
 		protected static string strConn=System.Configuration.ConfigurationSettings.AppSettings["SQLConnString"];
-		protected static SqlConnection myConn=new SqlConnection(strConn);
+		protected SqlConnection myConn=new SqlConnection(strConn);
 		protected static string  mySql;
 		private System.IO.TextWriter Debug_Output;
 		private bool JudgeDebug()

@@ -211,7 +211,7 @@ namespace BbsNet.ArticleData
 						DateTime dt=System.DateTime.Now;
 						string  strHz = dt.ToString();
 						strHz = strHz.Replace(" ","");
-						strHz = strHz.Replace("-","");
+						strHz = strHz.Replace("-","").Replace("/","");
 						strHz = strHz.Replace(":","");
 						Random ObjRandom = new Random();
 						double dblValue = ObjRandom.NextDouble() * 10000000000000;

@@ -139,7 +139,7 @@ namespace BbsNet.ArticleData
 						DateTime DT=DateTime.Now;
 						string MM = DT.ToString(); //由当前时间和随机数生成文件名
 						MM=MM.Replace(" ","");     //去掉空格
-						MM=MM.Replace("-","");     //去掉"-"
+						MM=MM.Replace("-","").Replace("/","");     //去掉"-"和"/"
 						MM=MM.Replace(":","");     //去掉":"
 						Random intR = new Random();
 						double intValue = intR.NextDouble()*10000000000000; 

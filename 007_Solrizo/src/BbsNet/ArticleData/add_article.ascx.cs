@@ -162,7 +162,7 @@ namespace BbsNet.ArticleData
 						DateTime t=System.DateTime.Now;
 						String newname= t.ToString();
 						newname= newname.Replace(" ","");
-						newname= newname.Replace("-","");
+						newname= newname.Replace("-","").Replace("/","");
 						newname= newname.Replace(":","");
 						Random f=new Random();
 						double ee=f.NextDouble()*10000000000000;			

@@ -84,6 +84,7 @@ namespace BbsNet.ArticleData
 						author1.Text=ds.Tables["bbsarticle"].Rows[0][2].ToString();
 						pubtime.Text=Convert.ToDateTime(ds.Tables["bbsarticle"].Rows[0][5]).ToString("yyyy-MM-dd ");
 						ArticleType=Convert.ToInt32(ds.Tables["bbsarticle"].Rows[0][6].ToString());
+						DataBindChannel();
 						if(id!=ArticleType)
 						{
 							Response.Redirect("error.aspx?errorid=1");

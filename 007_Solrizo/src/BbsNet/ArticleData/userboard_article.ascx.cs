@@ -32,7 +32,7 @@ namespace BbsNet.ArticleData
 			if (Convert.IsDBNull(o) ||(string)o=="")
 				return "尚未回复" ;
 			else
-				return "<a href='infosend.aspx?name==" + o + "' target='_blank'>" + o + "</a>";
+				return "<a href='infosend.aspx?name=" + o + "' target='_blank'>" + o + "</a>";
 		}
 		public string GetPower(string power)
 		{

@@ -91,7 +91,7 @@ namespace BbsNet.manage.AdminImage
 				DateTime datetime = System.DateTime.Now;
 				newname = datetime.ToString();
 				newname = newname.Replace(" ","");
-				newname = newname.Replace("-","");
+				newname = newname.Replace("-","").Replace("/","");
 				newname = newname.Replace(":","");
 				System.Random MyRand;
 				MyRand = new Random();

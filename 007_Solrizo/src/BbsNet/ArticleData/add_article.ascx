@@ -1,0 +1,20 @@
+<%@ Control Language="c#" AutoEventWireup="false" Codebehind="add_article.ascx.cs" Inherits="BbsNet.ArticleData.add_article" %>
+<table id="TABLE1" runat="server" border="0" cellspacing="0" cellpadding="4">
+	<tr><td colspan="2"><b>发表新主题</b></td></tr>
+	<tr><td><asp:Label id="Label1" runat="server">用户名：</asp:Label></td><td><asp:TextBox id="username" runat="server" ReadOnly="True"></asp:TextBox></td></tr>
+	<tr><td><asp:Label id="Label2" runat="server">标题：</asp:Label></td><td><asp:TextBox id="title" runat="server" Width="400"></asp:TextBox></td></tr>
+	<tr><td valign="top"><asp:Label id="Label4" runat="server">内容：</asp:Label></td><td><asp:TextBox id="Content" runat="server" TextMode="MultiLine" Rows="12" Width="400"></asp:TextBox><br><asp:Label id="Label6" runat="server">可用 UBB 代码，Ctrl+Enter 发表。</asp:Label></td></tr>
+	<tr><td><asp:Label id="Label7" runat="server">附件：</asp:Label></td><td>
+		<asp:Panel id="BbsNetupload" runat="server">
+			<asp:Panel id="PanelUpload" runat="server"><input type="file" id="myFile" runat="server"> <asp:Button id="Upload" runat="server" Text="上传"></asp:Button>
+				<asp:Label id="LabelUpload" runat="server">支持 gif、jpg、jpeg、bmp、png、rar、txt、doc、zip</asp:Label></asp:Panel>
+			<asp:Panel id="PanelCheckResult" runat="server" Visible="False"><asp:Label id="LabelCheckResult" runat="server"></asp:Label><asp:Button id="Button2" runat="server" Text="继续上传"></asp:Button></asp:Panel>
+			<asp:Panel id="PanelUploadNO" runat="server" Visible="False"><asp:Label id="LabelCanNO" runat="server"></asp:Label></asp:Panel>
+		</asp:Panel></td></tr>
+	<tr><td></td><td><asp:Button id="Button1" runat="server" Text="发 表"></asp:Button></td></tr>
+</table>
+<table id="TABLE2" runat="server" Visible="False" border="0" cellspacing="0" cellpadding="4">
+	<tr><td><asp:Label id="Label3" runat="server">发表成功，3秒后转到主题。</asp:Label>
+		<asp:HyperLink id="Hyperlink4" runat="server">查看主题</asp:HyperLink>
+		<asp:HyperLink id="HyperLink2" runat="server">返回版块</asp:HyperLink></td></tr>
+</table>

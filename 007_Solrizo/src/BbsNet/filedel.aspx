@@ -1,0 +1,19 @@
+<%@ Page language="c#" %>
+<%@ Register TagPrefix="uc1" TagName="header" Src="Include/header.ascx" %>
+<%@ Register TagPrefix="uc1" TagName="infobar2" Src="Include/infobar2.ascx" %>
+<%@ Register TagPrefix="uc1" TagName="userboardinc" Src="AboutWeb/userboardinc.ascx" %>
+<%@ Register TagPrefix="uc1" TagName="filedel" Src="ArticleData/Common_filedel.ascx" %>
+<%@ Register TagPrefix="uc1" TagName="copyright" Src="Include/copyright.ascx" %>
+<html>
+<head>
+<title>删除文件</title>
+<meta http-equiv="Content-Type" content="text/html; charset=utf-8">
+</head>
+<body>
+<uc1:header id="Header1" runat="server"></uc1:header>
+<uc1:infobar2 id="Infobar21" runat="server"></uc1:infobar2>
+<uc1:userboardinc id="Userboardinc1" runat="server"></uc1:userboardinc>
+<uc1:filedel id="Filedel1" runat="server"></uc1:filedel>
+<uc1:copyright id="Copyright1" runat="server"></uc1:copyright>
+</body>
+</html>
