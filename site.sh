@@ -33,6 +33,8 @@ start() {
 	stop
 	dotnet build -v q -nologo DravoLia.slnx
 	mkdir -p "$run"
+	# the forum admin's image and attachment folders (manage/AdminImage saves into them; runtime data, not in git)
+	mkdir -p 007_Solrizo/src/BbsNet/JianImages/{BBSMainType,AboutNews,ProdClass,ProdList,NewsClass,AboutNewsFile,ProdListFile,WinpopFile}
 	rm -f "$run/dravolia.db"*
 	dotnet stubs/sqlserver/bin/Debug/sqlserver.dll $SQL_PORT "$run/dravolia.db" db/schema.sql db/seed.sql \
 		> "$run/sqlserver.log" 2>&1 & echo $! > "$run/sqlserver.pid"

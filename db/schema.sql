@@ -686,3 +686,16 @@ create table Site_Winpop (
 	AboutFile nvarchar(255)
 )
 GO
+
+-- ===== the forum admin's menu (BbsBN.AboutManage.ChannelRepeater*, AboutAdminD.AdminChannelList):
+-- rows with ChannelParent=0 head a group, the others link a page in manage/ =====
+
+create table Admin_channel (
+	ChannelId int identity(1,1) primary key,
+	ChannelTitle nvarchar(100),
+	ChannelCode nvarchar(50),
+	ChannelLink nvarchar(255),
+	ChannelParent int not null default 0,
+	ChannelOrder int not null default 0
+)
+GO

@@ -406,3 +406,24 @@ insert into bbsforum (MainTitle, MainContent, MainManager, MainOrder, JpgImages,
 GO
 insert into bbsforum (MainTitle, MainContent, MainManager, MainOrder, JpgImages, parent) values (N'综合讨论', N'买房、租房、装修的综合讨论', N'', 1, 0, 1)
 GO
+
+-- ===== forum admin (bbsnet/manage/index.aspx): admin / admin, plain text as AboutAdminD.EditPass stores it;
+-- AdminManage = the channel codes the pages check (AboutCheck "D10") =====
+insert into bbsadmin (AdminCount, AdminWord, AdminEmail, AdminPower, AdminManage) values (N'admin', N'admin', N'admin@mail.example', 2, N'D10')
+GO
+-- ===== the forum admin's menu: ChannelId 1 heads the group, the pages point at it =====
+insert into Admin_channel (ChannelTitle, ChannelCode, ChannelLink, ChannelParent, ChannelOrder) values (N'论坛管理', N'D10', N'', 0, 1)
+GO
+insert into Admin_channel (ChannelTitle, ChannelCode, ChannelLink, ChannelParent, ChannelOrder) values (N'版块管理', N'D10', N'admin_bbs_main.aspx', 1, 2)
+GO
+insert into Admin_channel (ChannelTitle, ChannelCode, ChannelLink, ChannelParent, ChannelOrder) values (N'用户管理', N'D10', N'admin_bbs_user.aspx', 1, 3)
+GO
+insert into Admin_channel (ChannelTitle, ChannelCode, ChannelLink, ChannelParent, ChannelOrder) values (N'上传文件', N'D10', N'admin_bbs_file.aspx', 1, 4)
+GO
+insert into Admin_channel (ChannelTitle, ChannelCode, ChannelLink, ChannelParent, ChannelOrder) values (N'管理日志', N'D10', N'admin_bbs_log.aspx', 1, 5)
+GO
+insert into Admin_channel (ChannelTitle, ChannelCode, ChannelLink, ChannelParent, ChannelOrder) values (N'修改密码', N'D10', N'admin_admin_passedit.aspx', 1, 6)
+GO
+-- ===== the archive's category for moderators (article1.ascx lists News_Class rows of type 46) =====
+insert into News_Class (NewsClassTitle, NewsClassOrder, NewsClassContent, NewsClassType) values (N'论坛精华', 1, N'', 46)
+GO

@@ -1,0 +1,22 @@
+<%@ Page language="c#" Codebehind="admin_bbs_manager.aspx.cs" AutoEventWireup="false" Inherits="BbsNet.manage.admin_bbs_manager" %>
+<html>
+<head>
+<title>版块</title>
+<meta http-equiv="Content-Type" content="text/html; charset=utf-8">
+</head>
+<body>
+<form id="Form1" method="post" runat="server">
+<h3>版块</h3>
+<asp:DataGrid id="DataGridAdmin" runat="server"></asp:DataGrid>
+<table id="TABLE1" runat="server" border="0" cellspacing="0" cellpadding="4">
+	<tr><td><asp:Label id="Label3" runat="server">名称：</asp:Label></td><td><asp:TextBox id="title" runat="server"></asp:TextBox></td></tr>
+	<tr><td><asp:Label id="Label4" runat="server">简介：</asp:Label></td><td><asp:TextBox id="content" runat="server" Width="300"></asp:TextBox></td></tr>
+	<tr><td><asp:Label id="Label5" runat="server">序号：</asp:Label></td><td><asp:TextBox id="order" runat="server" Width="50"></asp:TextBox></td></tr>
+	<tr><td></td><td><asp:Button id="Button1" runat="server" Text="添 加"></asp:Button> <asp:HyperLink id="HyperLink1" runat="server" NavigateUrl="admin_bbs_main.aspx">版块管理</asp:HyperLink></td></tr>
+</table>
+<table id="TABLE2" runat="server" Visible="False" border="0" cellspacing="0" cellpadding="4">
+	<tr><td><asp:HyperLink id="HyperLink2" runat="server" NavigateUrl="admin_bbs_main.aspx">返回</asp:HyperLink></td></tr>
+</table>
+</form>
+</body>
+</html>
