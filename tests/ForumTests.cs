@@ -20,7 +20,7 @@ namespace DravoLia.Tests
 			return prefix + DateTime.Now.Ticks % 100000000 + (++count);
 		}
 
-		private static string Root()
+		public static string Root()
 		{
 			string root = AppDomain.CurrentDomain.BaseDirectory;
 			while (!File.Exists(Path.Combine(root, "site.sh")))
