@@ -269,7 +269,7 @@ namespace DravoLia.Tests
 			string name = ForumTests.NewName("d");
 			Browser u = ForumTests.Register(name);
 			u.Get("/bbsnet/post.aspx?id=2");
-			u.Upload("Add_Article1$myFile", "n.txt", Encoding.ASCII.GetBytes("hello"), "Add_Article1$Upload", "上传");
+			u.SubmitFile("Add_Article1$myFile", "n.txt", Encoding.ASCII.GetBytes("hello"), "Add_Article1$Upload", "上传");
 			DataRow row = Db.Row("select * from bbsupfile where UpfileUsername='" + name + "'");
 			string id = row["UpfileId"].ToString();
 			string path = Path.Combine(ForumTests.Root(), "007_Solrizo/src/BbsNet/UploadFile/" + row["UpfileFilename"]);
@@ -305,16 +305,16 @@ namespace DravoLia.Tests
 			Browser b = new Browser();
 			Assert.Contains("admin_news_imagesup.aspx?id=" + id + "&amp;aboutype=5", b.Get("/bbsnet/manage/AdminImage/admin_news_images.aspx?id=" + id + "&aboutype=5"));
 			b.Get("/bbsnet/manage/AdminImage/admin_news_imagesup.aspx?id=" + id + "&aboutype=5");
-			b.Upload("myFile", "icon.gif", new byte[] {1}, "Upload", "上 传");
+			b.SubmitFile("myFile", "icon.gif", new byte[] {1}, "Upload", "上 传");
 			Assert.Contains("上传支持格式：JPG", b.Html);
-			b.Upload("myFile", "icon.jpg", new byte[] {1, 2}, "Upload", "上 传");
+			b.SubmitFile("myFile", "icon.jpg", new byte[] {1, 2}, "Upload", "上 传");
 			Assert.Contains("图片上传成功", b.Html);
 			Assert.Equal(1, Db.Row("select JpgImages from bbsforum where MainId=" + id)["JpgImages"]);
 			Assert.Equal(2, File.ReadAllBytes(dir + id + "_1.jpg").Length);
 			Assert.Contains("src=\"JianImages/BBSMainType/" + id + "_1.jpg\"", b.Get("/bbsnet/index.aspx"));
 
 			b.Get("/bbsnet/manage/AdminImage/admin_news_imagesedit.aspx?id=" + id + "&order=1&aboutype=5");
-			b.Upload("myFile", "new.jpg", new byte[] {1, 2, 3}, "Upload", "上 传");
+			b.SubmitFile("myFile", "new.jpg", new byte[] {1, 2, 3}, "Upload", "上 传");
 			Assert.Equal(3, File.ReadAllBytes(dir + id + "_1.jpg").Length);
 			b.Get("/bbsnet/manage/AdminImage/admin_news_imagesdel.aspx?id=" + id + "&order=1&aboutype=5");
 			b.Submit("Button1", "确定删除");
@@ -334,13 +334,13 @@ namespace DravoLia.Tests
 			Browser b = new Browser();
 			Assert.Contains("admin_news_fileup.aspx?id=" + id, b.Get(file));
 			b.Get("/bbsnet/manage/AdminImage/admin_news_fileup.aspx?id=" + id + "&aboutype=1");
-			b.Upload("myFile", "a.txt", new byte[] {1}, "Upload", "上 传");
+			b.SubmitFile("myFile", "a.txt", new byte[] {1}, "Upload", "上 传");
 			string first = Db.Row("select AboutFile from News_List where NewsId=" + id)["AboutFile"].ToString();
 			Assert.True(File.Exists(dir + first));
 			Assert.Contains("JianImages/AboutNewsFile/" + first, b.Get(file));
 
 			b.Get("/bbsnet/manage/AdminImage/admin_news_fileedit.aspx?id=" + id + "&aboutype=1");
-			b.Upload("myFile", "b.txt", new byte[] {1, 2}, "Upload", "上 传");
+			b.SubmitFile("myFile", "b.txt", new byte[] {1, 2}, "Upload", "上 传");
 			Assert.Contains("文件编辑成功", b.Html);
 			string second = Db.Row("select AboutFile from News_List where NewsId=" + id)["AboutFile"].ToString();
 			Assert.False(File.Exists(dir + first));

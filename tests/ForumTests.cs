@@ -143,7 +143,7 @@ namespace DravoLia.Tests
 			string name = NewName("a");
 			Browser b = Register(name);
 			b.Get("/bbsnet/post.aspx?id=2");
-			b.Upload("Add_Article1$myFile", "pic.gif", Convert.FromBase64String("R0lGODlhAQABAIAAAP///wAAACwAAAAAAQABAAACAkQBADs="),
+			b.SubmitFile("Add_Article1$myFile", "pic.gif", Convert.FromBase64String("R0lGODlhAQABAIAAAP///wAAACwAAAAAAQABAAACAkQBADs="),
 				"Add_Article1$title", "附件" + name, "Add_Article1$Content", "看图", "Add_Article1$Upload", "上传");
 			Assert.Contains("文件上传成功", b.Html);
 			string file = Db.Row("select UpfileFilename from bbsupfile where UpfileUsername='" + name + "'")["UpfileFilename"].ToString();
@@ -270,7 +270,7 @@ namespace DravoLia.Tests
 			string name = NewName("f");
 			Browser b = Register(name);
 			b.Get("/bbsnet/post.aspx?id=2");
-			b.Upload("Add_Article1$myFile", "note.txt", System.Text.Encoding.ASCII.GetBytes("hello"), "Add_Article1$Upload", "上传");
+			b.SubmitFile("Add_Article1$myFile", "note.txt", System.Text.Encoding.ASCII.GetBytes("hello"), "Add_Article1$Upload", "上传");
 			DataRow row = Db.Row("select * from bbsupfile where UpfileUsername='" + name + "'");
 			string id = row["UpfileId"].ToString();
 			string path = Path.Combine(Root(), "007_Solrizo/src/BbsNet/UploadFile/" + row["UpfileFilename"]);

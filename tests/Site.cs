@@ -162,48 +162,6 @@ namespace DravoLia.Tests
 			}
 			return Html;
 		}
-
-		/// <summary>
-		/// Posts the current page's form back as multipart/form-data with one file and the given name/value pairs.
-		/// </summary>
-		public string Upload(string fileField, string fileName, byte[] content, params string[] nameValues)
-		{
-			string boundary = "----b" + DateTime.Now.Ticks;
-			MemoryStream body = new MemoryStream();
-			Dictionary<string, string> fields = new Dictionary<string, string>();
-			foreach (Match m in Regex.Matches(Html, "<input[^>]*type=\"hidden\"[^>]*>", RegexOptions.IgnoreCase))
-			{
-				Match name = Regex.Match(m.Value, "name=\"([^\"]*)\"");
-				Match value = Regex.Match(m.Value, "value=\"([^\"]*)\"");
-				if (name.Success)
-					fields[name.Groups[1].Value] = value.Success ? HttpUtility.HtmlDecode(value.Groups[1].Value) : "";
-			}
-			for (int i = 0; i < nameValues.Length; i += 2)
-				fields[nameValues[i]] = nameValues[i + 1];
-			StringBuilder head = new StringBuilder();
-			foreach (KeyValuePair<string, string> field in fields)
-				head.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + field.Key + "\"\r\n\r\n" + field.Value + "\r\n");
-			head.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fileField + "\"; filename=\"" + fileName + "\"\r\nContent-Type: application/octet-stream\r\n\r\n");
-			byte[] bytes = Encoding.UTF8.GetBytes(head.ToString());
-			body.Write(bytes, 0, bytes.Length);
-			body.Write(content, 0, content.Length);
-			bytes = Encoding.UTF8.GetBytes("\r\n--" + boundary + "--\r\n");
-			body.Write(bytes, 0, bytes.Length);
-			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Url);
-			request.CookieContainer = cookies;
-			request.Method = "POST";
-			request.ContentType = "multipart/form-data; boundary=" + boundary;
-			bytes = body.ToArray();
-			using (Stream s = request.GetRequestStream())
-				s.Write(bytes, 0, bytes.Length);
-			using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
-			using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-			{
-				Url = response.ResponseUri.ToString();
-				Html = reader.ReadToEnd();
-			}
-			return Html;
-		}
 	}
 
 	/// <summary>
