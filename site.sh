@@ -55,6 +55,8 @@ http {
 			fastcgi_param PATH_INFO "";
 			fastcgi_param SCRIPT_FILENAME $web\$fastcgi_script_name;
 			fastcgi_pass 127.0.0.1:$FCGI_PORT;
+			# static pages name their charset in a meta tag; the built ones (manage/indexmanage, newsmanage) are gb2312
+			if (\$uri ~ \.html?\$) { charset off; }
 		}
 	}
 }

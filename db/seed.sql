@@ -185,6 +185,7 @@ insert into pageindex (name, content) values (N'网站首页 /index.htm', N'<htm
 </head>
 <body>
 <p><a href=/news/index.htm>新闻</a> <a href=/houseshow/index.htm>楼盘</a> <a href=/adviser/index.htm>置业顾问</a> <a href=/company/index.htm>企业名录</a> <a href=/zhuangshow/index.htm>家居装修</a> <a href=/lawshow/index.htm>法律</a> <a href=/bbsnet/index.aspx>论坛</a></p>
+<p><a href=/twohouseshow/houselist.aspx>二手房出售</a> <a href=/twohouseshow/housebuylist.aspx>二手房求购</a> <a href=/lendshow/houselistl.aspx>房屋出租</a> <a href=/lendshow/houselisth.aspx>房屋求租</a> <a href=/lendshow/houselistz.aspx>合租</a></p>
 <form method=post action=/member/loginp2.aspx target=_blank>个人会员 用户名 <input name=uname> 密码 <input type=password name=pwd> <input type=submit value=登录> <a href=/member/regperson.aspx>注册</a></form>
 <form method=post action=/member/loginc2.aspx target=_blank>企业会员 用户名 <input name=uname> 密码 <input type=password name=pwd> <input type=submit value=登录> <a href=/member/regcompany.aspx>注册</a></form>
 <form method=post action=/twohouseshow/houselist.aspx>二手房出售 <input name=housename> <input type=submit value=搜索></form>
@@ -237,7 +238,7 @@ insert into pageindex (name, content) values (N'楼盘 /houseshow/index.htm', N'
 <p><a href=/index.htm>首页</a> <a href=housenews.aspx>楼盘新闻</a></p>
 $flash1
 <h3>推荐楼盘</h3>$commendimg
-<p>$commendinfo <a href=housedetail.aspx?sid=$commendsid>详细</a></p>
+<p>$commendinfo</p>
 $flash2
 <h3>各区楼盘</h3>$loupaninfo
 <h3>楼盘新闻</h3>$lpnews

@@ -138,9 +138,9 @@ namespace Solrizo.DravoLia.Web.manage.admanage
 		private void Button2_Click(object sender, System.EventArgs e)
 		{
 			txnewfile.Text = UploadImg(File1);
-			DelImg(txoldfile);
 			if(txnewfile.Text!="/advertise/")
 			{
+				DelImg(txoldfile);
 				AdmanageBN bn = new AdmanageBN(this.Page);
 				AdmanageDT dt = bn.Get(Convert.ToInt32(this.dllanmu.SelectedValue));
 				dt.adtype = Convert.ToInt32(this.RadioButtonList1.SelectedValue);

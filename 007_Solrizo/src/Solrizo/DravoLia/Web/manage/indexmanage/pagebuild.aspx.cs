@@ -922,7 +922,7 @@ namespace Solrizo.DravoLia.Web.manage.indexmanage
 			i=-1;
 			while(++i<dt.Rows.Count)
 			{
-				sb.Append("·<a href=/twohouseshow/index.aspx?sid="+dt.Rows[i]["param2"].ToString()+" target=_blank>");
+				sb.Append("·<a href=/twohouseshow/indexz.aspx?sid="+dt.Rows[i]["param2"].ToString()+" target=_blank>");
 				string title=dt.Rows[i]["name"].ToString();
 				if(title.Length>17) title=title.Substring(0,17);
 				sb.Append(HtmlText(title)+"</a><br>");

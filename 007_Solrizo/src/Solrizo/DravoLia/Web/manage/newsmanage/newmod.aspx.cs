@@ -237,7 +237,7 @@ namespace Solrizo.DravoLia.Web.manage.newsmanage
 				else
 				{
 					finename=System.Guid.NewGuid().ToString()+"."+typename;
-					upload.PostedFile.SaveAs(Server.MapPath(Solrizo.DravoLia.BaseClass.BaseConfManager.GetAppName()+@"\"+Solrizo.DravoLia.BaseClass.BaseConfManager.GetKeyValue("imagePath")+@"/"+finename));
+					upload.PostedFile.SaveAs(Server.MapPath(Solrizo.DravoLia.BaseClass.BaseConfManager.GetAppName()+""+Solrizo.DravoLia.BaseClass.BaseConfManager.GetKeyValue("imagePath")+@"/"+finename));
 					Solrizo.DravoLia.BaseClass.CommonDialog.Show("图片上传成功!");
 				}
 				return Solrizo.DravoLia.BaseClass.BaseConfManager.GetKeyValue("imagePath")+"/"+finename;

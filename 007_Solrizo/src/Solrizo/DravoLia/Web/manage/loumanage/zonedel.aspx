@@ -1,0 +1,1 @@
+<%@ Page language="c#" Codebehind="zonedel.cs" AutoEventWireup="false" Inherits="Solrizo.DravoLia.Web.manage.loumanage.zonedel" %>
