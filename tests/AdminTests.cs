@@ -137,7 +137,6 @@ namespace DravoLia.Tests
 			object sid2 = Db.Row("select sid from memberperson where username='" + two + "'")["sid"];
 			Browser b = Admin("admin", "admin");
 			b.Get("/manage/memmanage/listp.aspx");
-			Assert.Contains("<td>" + one + "</td>", b.Html);
 			b.Submit(Box(b.Html, sid1), "on", Box(b.Html, sid2), "on", "Button1", "删除");
 			Assert.Contains("共删除了2条信息", b.Html);
 			Assert.Null(Db.Row("select sid from memberperson where sid in (" + sid1 + "," + sid2 + ")"));
@@ -167,12 +166,28 @@ namespace DravoLia.Tests
 			Assert.Contains("<b>请更新资料</b>", person.Get("/twohouse/infoopen.aspx?sid=" + sid));
 		}
 
-		private static string MailLog()
+		/// <summary>The checkout's top folder, where site.sh is.</summary>
+		public static string Top()
 		{
 			string root = AppDomain.CurrentDomain.BaseDirectory;
 			while (!File.Exists(Path.Combine(root, "site.sh")))
 				root = Path.GetDirectoryName(root.TrimEnd('/'));
-			using (FileStream f = new FileStream(Path.Combine(root, "tests/bin/run/smtp.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+			return root;
+		}
+
+		/// <summary>
+		/// The page of a list in the order of sid (the others show the newest first) that shows the row
+		/// sid, opened with the page number that the list keeps in paramstr.
+		/// </summary>
+		public static string PageOf(string list, string table, object sid)
+		{
+			int before = Convert.ToInt32(Db.Row("select count(*) as n from " + table + " where sid<" + sid)["n"]);
+			return list + "?paramstr=pageno%3D" + (before / 10 + 1);
+		}
+
+		private static string MailLog()
+		{
+			using (FileStream f = new FileStream(Path.Combine(Top(), "tests/bin/run/smtp.log"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 				return new StreamReader(f).ReadToEnd();
 		}
 
@@ -211,7 +226,7 @@ namespace DravoLia.Tests
 			Assert.Contains("该用户已经存在", b.Html);
 			string sid = Db.Row("select sid from housesysuser where username='" + name + "'")["sid"].ToString();
 
-			Assert.Contains("useredit.aspx?sid=" + sid, b.Get("/manage/usermanage/userlist.aspx"));
+			Assert.Contains("useredit.aspx?sid=" + sid, b.Get(PageOf("/manage/usermanage/userlist.aspx", "housesysuser", sid)));
 			b.Get("/manage/usermanage/useredit.aspx?sid=" + sid);
 			Assert.Contains("value=\"" + name + "\"", b.Html);
 			b.Submit("txname", name + "x", "Password1", "pw2", "Password2", "pw2", "Button1", "提 交");

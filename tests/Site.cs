@@ -135,6 +135,46 @@ namespace DravoLia.Tests
 			}
 			return Html;
 		}
+
+		/// <summary>
+		/// Posts the current page's form back as multipart/form-data, as a form with a file input does:
+		/// its hidden fields, the given name/value pairs and one file.
+		/// </summary>
+		public string Upload(string fileField, string fileName, byte[] file, params string[] nameValues)
+		{
+			string boundary = "----" + Guid.NewGuid().ToString("N");
+			List<string> pairs = new List<string>();
+			foreach (Match m in Regex.Matches(Html, "<input[^>]*type=\"hidden\"[^>]*>", RegexOptions.IgnoreCase))
+			{
+				Match name = Regex.Match(m.Value, "name=\"([^\"]*)\"");
+				Match value = Regex.Match(m.Value, "value=\"([^\"]*)\"");
+				if (name.Success && Array.IndexOf(nameValues, name.Groups[1].Value) < 0)
+					pairs.AddRange(new string[] {name.Groups[1].Value, value.Success ? HttpUtility.HtmlDecode(value.Groups[1].Value) : ""});
+			}
+			pairs.AddRange(nameValues);
+			StringBuilder head = new StringBuilder();
+			for (int i = 0; i < pairs.Count; i += 2)
+				head.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + pairs[i] + "\"\r\n\r\n" + pairs[i + 1] + "\r\n");
+			head.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fileField + "\"; filename=\"" + fileName + "\"\r\n\r\n");
+			byte[] start = Encoding.UTF8.GetBytes(head.ToString()), end = Encoding.UTF8.GetBytes("\r\n--" + boundary + "--\r\n");
+			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Url);
+			request.CookieContainer = cookies;
+			request.Method = "POST";
+			request.ContentType = "multipart/form-data; boundary=" + boundary;
+			using (Stream s = request.GetRequestStream())
+			{
+				s.Write(start, 0, start.Length);
+				s.Write(file, 0, file.Length);
+				s.Write(end, 0, end.Length);
+			}
+			using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+			using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+			{
+				Url = response.ResponseUri.ToString();
+				Html = reader.ReadToEnd();
+			}
+			return Html;
+		}
 	}
 
 	/// <summary>

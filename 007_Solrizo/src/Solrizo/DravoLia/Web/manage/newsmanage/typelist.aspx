@@ -20,7 +20,7 @@ function deleteit(form)
 <h3>新闻类别</h3>
 <p><a href="typeadd.aspx">添加类别</a></p>
 <asp:TextBox id="txtParamstr" runat="server" style="display:none"></asp:TextBox>
-<cc1:DataGridTable id="dgdList" runat="server" AutoGenerateColumns="False" AllowPaging="True" PageSize="20" Width="100%" BorderWidth="1" CellPadding="4">
+<cc1:DataGridTable id="dgdList" runat="server" AutoGenerateColumns="False" AllowPaging="True" PageSize="10" Width="100%" BorderWidth="1" CellPadding="4">
 	<PagerStyle Mode="NumericPages"></PagerStyle>
 	<Columns>
 		<asp:BoundColumn DataField="sid" HeaderText="编号"></asp:BoundColumn>
