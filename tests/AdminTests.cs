@@ -111,7 +111,8 @@ namespace DravoLia.Tests
 			Assert.Contains("共审核了1条信息", b.Html);
 			Assert.Equal(1, Db.Row("select state from membercompany where sid=" + sid)["state"]);
 			Browser company = new Browser();
-			company.Post("/member/loginc2.aspx", "uname", name, "pwd", "pw");
+			company.Get("/member/login.aspx");
+			company.Submit("Loginc1$txname", name, "Loginc1$txpwd", "pw", "Loginc1$bnSubmit", "登 录");
 			Assert.EndsWith("/zhuang/index.htm", company.Url);
 
 			b.Get("/manage/memmanage/list3.aspx");
