@@ -162,6 +162,7 @@ namespace DravoLia.Tests
 			}
 			return Html;
 		}
+
 	}
 
 	/// <summary>
