@@ -13,6 +13,7 @@ namespace Solrizo.DravoLia.Web.twohousez
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			// 在此处放置用户代码以初始化页面
+			Session["Company.ID"]=null;
 		}
 
 		#region Web 窗体设计器生成的代码

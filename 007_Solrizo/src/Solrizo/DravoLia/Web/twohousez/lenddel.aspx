@@ -1,0 +1,1 @@
+<%@ Page language="c#" Codebehind="lenddel.aspx.cs" AutoEventWireup="false" Inherits="Solrizo.DravoLia.Web.twohousez.lenddel" %>
