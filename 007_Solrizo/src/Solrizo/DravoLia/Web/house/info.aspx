@@ -20,7 +20,8 @@
 		</table>
 		<h3>系统消息</h3>
 		<% foreach(System.Data.DataRow dr in infoDt.Rows) { %>
-		<div><a href="infoopen.aspx?sid=<%=dr["sid"]%>"><%=Server.HtmlEncode(dr["title"].ToString())%></a> <%=Convert.ToDateTime(dr["senddate"]).ToShortDateString()%></div>
+		<div><b><%=Server.HtmlEncode(dr["title"].ToString())%></b> <%=Convert.ToDateTime(dr["senddate"]).ToShortDateString()%></div>
+		<div><%=dr["content"]%></div>
 		<% } %>
 	</td>
 </tr>

@@ -14,6 +14,7 @@ namespace Solrizo.DravoLia.Web.wuye
 	
 		private void Page_Load(object sender, System.EventArgs e)
 		{
+			Session["Company.ID"]=null;
 		}
 
 		#region Web 窗体设计器生成的代码

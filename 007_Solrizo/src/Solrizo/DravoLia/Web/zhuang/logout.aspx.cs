@@ -14,6 +14,7 @@ namespace Solrizo.DravoLia.Web.zhuang
 
 		private void Page_Load(object sender, System.EventArgs e)
 		{
+			Session["Company.ID"]=null;
 
 		}
 
