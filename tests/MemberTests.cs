@@ -30,7 +30,7 @@ namespace DravoLia.Tests
 			return b;
 		}
 
-		private static Browser RegisterCompany(string name, string type)
+		public static Browser RegisterCompany(string name, string type)
 		{
 			Browser b = new Browser();
 			b.Get("/member/regcompany.aspx");

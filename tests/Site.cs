@@ -135,6 +135,47 @@ namespace DravoLia.Tests
 			}
 			return Html;
 		}
+
+		/// <summary>
+		/// Posts the current page's form back as multipart/form-data: its hidden fields, the given
+		/// name/value pairs and one file.
+		/// </summary>
+		public string Upload(string fileField, string fileName, byte[] content, params string[] nameValues)
+		{
+			string boundary = "----" + Guid.NewGuid().ToString("N");
+			StringBuilder head = new StringBuilder();
+			foreach (Match m in Regex.Matches(Html, "<input[^>]*type=\"hidden\"[^>]*>", RegexOptions.IgnoreCase))
+			{
+				Match name = Regex.Match(m.Value, "name=\"([^\"]*)\"");
+				Match value = Regex.Match(m.Value, "value=\"([^\"]*)\"");
+				if (name.Success)
+					head.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + name.Groups[1].Value + "\"\r\n\r\n"
+						+ (value.Success ? HttpUtility.HtmlDecode(value.Groups[1].Value) : "") + "\r\n");
+			}
+			for (int i = 0; i < nameValues.Length; i += 2)
+				head.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + nameValues[i] + "\"\r\n\r\n" + nameValues[i + 1] + "\r\n");
+			head.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + fileField + "\"; filename=\"" + fileName
+				+ "\"\r\nContent-Type: application/octet-stream\r\n\r\n");
+			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Url);
+			request.CookieContainer = cookies;
+			request.Method = "POST";
+			request.ContentType = "multipart/form-data; boundary=" + boundary;
+			using (Stream s = request.GetRequestStream())
+			{
+				byte[] bytes = Encoding.UTF8.GetBytes(head.ToString());
+				s.Write(bytes, 0, bytes.Length);
+				s.Write(content, 0, content.Length);
+				bytes = Encoding.UTF8.GetBytes("\r\n--" + boundary + "--\r\n");
+				s.Write(bytes, 0, bytes.Length);
+			}
+			using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+			using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+			{
+				Url = response.ResponseUri.ToString();
+				Html = reader.ReadToEnd();
+			}
+			return Html;
+		}
 	}
 
 	/// <summary>
