@@ -50,7 +50,7 @@ namespace Solrizo.UI.WebControls
 		/// </summary>
 		protected override void CreateChildControls()
 		{
-			Controls.Add(new LiteralControl("<table width=100% border=0 ><tr>"+
+			Controls.AddAt(0, new LiteralControl("<table width=100% border=0 ><tr>"+
 				"<td></td>"+
 				"<td style='CURSOR: default' bgcolor=\""+titleColor.Name+"\">"+title+"</td>"+
 				"<td></td></tr></table>"));
