@@ -1,7 +1,10 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.IO;
+using System.Text;
 using Solrizo.Common;
+using Solrizo.UI.WebControls;
 using Solrizo.Utils;
 using Xunit;
 
@@ -129,6 +132,88 @@ namespace DravoLia.Tests
 		public void CipherHashesAsTheForumDoes()
 		{
 			Assert.Equal("21232F297A57A5A743894A0E4A801FC3", Cipher.EncryptMD5("admin"));
+		}
+
+		[Theory]
+		[InlineData("Solrizo.UI.JS.IE4corevars.js", "aspnm_hideSelectElems = true|var aspnm_shadowEnabled = false|var aspnm_shadowColor = '#777777'|var aspnm_shadowOffest = 4")]
+		[InlineData("Solrizo.UI.JS.NN6corevars.js", "aspnm_hideSelectElems = true")]
+		[InlineData("Solrizo.UI.JS.IE4move.js", "_is_floating_menu_")]
+		[InlineData("Solrizo.UI.JS.NN6move.js", "_is_floating_menu_")]
+		[InlineData("Solrizo.UI.JS.IE4context.js", "_context_menu_")]
+		[InlineData("Solrizo.UI.JS.NN6context.js", "_context_menu_")]
+		[InlineData("Solrizo.UI.JS.IE4float.js", "_floating_offsetX|_floating_offsetY|_floating_alignment|_floating_menu_|_main_group_")]
+		[InlineData("Solrizo.UI.JS.NN6float.js", "_floating_offsetX|_floating_offsetY|_floating_alignment|_floating_menu_|_main_group_")]
+		[InlineData("Solrizo.UI.JS.IE4core.js", "function aspnm_updateCell(")]
+		[InlineData("Solrizo.UI.JS.NN6core.js", "function aspnm_positionMenu(")]
+		[InlineData("Solrizo.UI.JS.Move.js", "function MM_dragLayer(")]
+		[InlineData("ALSARO.WebControls.Navigation.defaultStyle.css", ".aspnmIO")]
+		public void ControlResourcesHoldTheTextTheCodeReplaces(string resource, string texts)
+		{
+			Stream stream = typeof(WebMenu).Assembly.GetManifestResourceStream(resource);
+			Assert.NotNull(stream);
+			string content = new StreamReader(stream).ReadToEnd();
+			foreach (string text in texts.Split('|'))
+				Assert.Contains(text, content);
+		}
+
+		[Fact]
+		public void MenuDataFillsOnlyWhatTheControlLeftUnset()
+		{
+			WebMenu menu = new WebMenu();
+			menu.BaseURL = "/mine/";
+			menu.DefaultItemSpacing = 5;
+			menu.LoadMenuData("<!-- menu --><MenuData BaseURL='/xml/' DefaultTarget='main' DefaultItemSpacing='2'><MenuGroup>"
+				+ "<MenuItem ID='a' Label='A'><MenuGroup ID='sub'><MenuItem ID='b' Label='B' /></MenuGroup></MenuItem></MenuGroup></MenuData>");
+			Assert.Equal("/mine/", menu.BaseURL);
+			Assert.Equal("main", menu.DefaultTarget);
+			Assert.Equal(2, menu.TopGroup.ItemSpacing);
+			Assert.Equal("B", menu.Groups["sub"].Items["b"].Label);
+			Exception e = Assert.Throws<Exception>(() => menu.TopGroup.Items["b"]);
+			Assert.Equal("Item 'b' not found.", e.Message);
+		}
+
+		[Fact]
+		public void TemplateEngineFillsItsPlaceholders()
+		{
+			string file = Path.GetTempFileName();
+			File.WriteAllText(file, "<title>$title$</title>\n$body$ $title$", Encoding.GetEncoding("gb2312"));
+			TemplateEngine template = new TemplateEngine(file);
+			template.SetVar("title", "旧");
+			template.SetVar("title", "新房");
+			template.SetVar("body", "正文");
+			template.Replace("<title>", "<h1>");
+			Assert.Equal("<h1>新房</title>\r\n正文 新房\r\n", template.Content);
+			File.Delete(file);
+		}
+
+		[Fact]
+		public void DatesAndTicksCountInCalendarTerms()
+		{
+			Assert.Equal(1, DateUtils.DiffYear(new DateTime(2019, 12, 31), new DateTime(2020, 1, 1)));
+			Assert.Equal("2020-03-04", DateUtils.DateFormat(new DateTime(2020, 3, 4, 5, 6, 7)));
+			long tick = TickUtils.GetTick("2020-03-04");
+			Assert.Equal(new DateTime(2020, 3, 4), TickUtils.ConvertToDateTime(tick));
+			Assert.Equal("2020-03-06", TickUtils.DateFormat(TickUtils.AddDays(tick, 2)));
+		}
+
+		[Fact]
+		public void NextCodeCountsOnAtTheTopAndFillsTheFirstGapUnderAParent()
+		{
+			DataTable dt = new DataTable();
+			dt.Columns.Add("code", typeof(string));
+			foreach (string code in new string[] { "01", "02", "0101", "0103" })
+				dt.Rows.Add(code);
+			Assert.Equal("03", CodeUtils.NextCode(null, 2, dt, "code"));
+			Assert.Equal("0102", CodeUtils.NextCode("01", 2, dt, "code"));
+			Assert.Equal("0201", CodeUtils.NextCode("02", 2, dt, "code"));
+		}
+
+		[Fact]
+		public void RandomCodeNeverRepeatsACharacterNextToItself()
+		{
+			string code = ValidaterCode.CreateRandomCode(8, "ab");
+			Assert.True(code == "abababab" || code == "babababa", code);
+			Assert.Matches("^[0-9]{4}$", ValidaterCode.CreateRandomCode());
 		}
 	}
 }

@@ -78,6 +78,8 @@ namespace DravoLia.Tests
 		private CookieContainer cookies = new CookieContainer();
 		public string Url;
 		public string Html;
+		/// <summary>The User-Agent header sent, none when null.</summary>
+		public string UserAgent;
 
 		public string Get(string path)
 		{
@@ -119,6 +121,7 @@ namespace DravoLia.Tests
 		{
 			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
 			request.CookieContainer = cookies;
+			request.UserAgent = UserAgent;
 			if (body != null)
 			{
 				request.Method = "POST";
