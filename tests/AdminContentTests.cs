@@ -41,7 +41,7 @@ namespace DravoLia.Tests
 			Assert.Contains("生成页面成功", b.Html);
 		}
 
-		private static string Publish(Browser b, string type, string title)
+		public static string Publish(Browser b, string type, string title)
 		{
 			b.Get("/manage/newsmanage/addnew.aspx");
 			b.Submit("selType", type, "selMoban", "1", "txTitle", title, "txDerivation", "本站", "FreeTextBox1", "<p>第一版</p>", "Button1", "发 布");

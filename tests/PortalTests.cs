@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Text.RegularExpressions;
 using Solrizo.DravoLia.Business;
 using Solrizo.DravoLia.Structure;
 using Xunit;
@@ -73,36 +75,31 @@ namespace DravoLia.Tests
 		}
 
 		[Fact]
-		public void NewsListsShowTheirTypesAndTheSearchNarrowsThem()
+		public void NewsListsShowTheirTypesOpenTheArticlesAndTheSearchNarrowsThem()
 		{
 			string title = NewName("新闻");
-			NewsBN bn = new NewsBN(null);
+			Browser admin = AdminTests.Admin("admin", "admin");
 			string[] types = {"1", "8", "15", "14", "20"};
 			foreach (string type in types)
-			{
-				NewsDT news = new NewsDT();
-				news.title = title + "-" + type;
-				news.pubdate = new DateTime(2026, 3, 4);
-				news.typeid = Convert.ToInt32(type);
-				news.filename = "news\\2026-3-4\\" + type + title + ".html";
-				bn.Add(news);
-			}
-			bn.Dispose();
+				AdminContentTests.Publish(admin, type, title + "-" + type);
 			string[] lists = {"/news/newslist.aspx?sid=1", "/adviser/newslist.aspx", "/lawshow/newslist.aspx", "/zhuangshow/newslist.aspx", "/houseshow/housenews.aspx"};
 			Browser b = new Browser();
 			for (int i = 0; i < lists.Length; i++)
 			{
 				b.Get(lists[i]);
-				Assert.Contains("·<a href=../news\\2026-3-4\\" + types[i] + title + ".html target=_blank>" + title + "-" + types[i] + "</a>(3-4)", b.Html);
+				Match article = Regex.Match(b.Html, "·<a href=\\.\\./(news[^ ]+) target=_blank>" + title + "-" + types[i] + "</a>\\(" + DateTime.Now.Month + "-" + DateTime.Now.Day + "\\)");
+				Assert.True(article.Success, lists[i]);
 				foreach (string other in types)
 					if (other != types[i])
 						Assert.DoesNotContain(title + "-" + other + "<", b.Html);
+				// the article is gb2312; its title's digits read the same in any encoding
+				Assert.Contains(title.Substring(2) + "-" + types[i] + "</h1>", b.Get("/" + article.Groups[1].Value.Replace('\\', '/')));
 			}
 			Assert.Contains("本地新闻", b.Get("/news/newslist.aspx?sid=1"));
 
-			b.Post("/news/newslist.aspx?sid=1", "txtitle", title, "txfrom", "2026-03-01", "txto", "2026-03-31");
+			b.Post("/news/newslist.aspx?sid=1", "txtitle", title, "txfrom", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"), "txto", "");
 			Assert.Contains(title + "-1<", b.Html);
-			b.Post("/news/newslist.aspx?sid=1", "txtitle", title, "txfrom", "2026-04-01", "txto", "");
+			b.Post("/news/newslist.aspx?sid=1", "txtitle", title, "txfrom", DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"), "txto", "");
 			Assert.DoesNotContain(title + "-1<", b.Html);
 		}
 
@@ -292,6 +289,45 @@ namespace DravoLia.Tests
 			row = Db.Row("select * from lawrefer where title='" + title + "静态'");
 			Assert.Equal("张三", row["username"]);
 			Assert.Equal("0", row["param1"].ToString());
+		}
+
+		[Fact]
+		public void TheBuiltHomeAndSectionPagesLinkToWorkingPages()
+		{
+			Browser admin = AdminTests.Admin("admin", "admin");
+			foreach (string button in new string[] {"bnindex", "bnnews", "bnloupan", "bnZhiye", "bnGongjj", "bnCompany", "bnZhuang", "bnLaw",
+				"bnSell", "bnBuy", "bnGuide1", "bnLend", "bnHire", "bnHezu", "bnGuide2", "bnLawl"})
+			{
+				admin.Get("/manage/indexmanage/pagebuild.aspx");
+				admin.Submit(button, "生成");
+			}
+			Browser b = new Browser();
+			List<string> seen = new List<string>();
+			foreach (string page in new string[] {"/index.htm", "/news/index.htm", "/houseshow/index.htm", "/adviser/index.htm", "/adviser/gongjj.htm",
+				"/company/index.htm", "/zhuangshow/index.htm", "/lawshow/index.htm"})
+			{
+				Uri from = new Uri(new Uri(SiteFixture.Url), page);
+				foreach (Match link in Regex.Matches(b.Get(page), "href=[\"']?([^\"' >]+)", RegexOptions.IgnoreCase))
+				{
+					string target = link.Groups[1].Value;
+					if (target.StartsWith("http") || target.StartsWith("javascript") || target.StartsWith("mailto") || target.StartsWith("#"))
+						continue;
+					target = new Uri(from, target.Replace('\\', '/')).PathAndQuery;
+					if (seen.Contains(target))
+						continue;
+					seen.Add(target);
+					try
+					{
+						new Browser().Get(target);
+					}
+					catch (System.Net.WebException e)
+					{
+						Assert.True(false, page + " links to " + target + ": " + e.Message);
+					}
+				}
+			}
+			Assert.Contains("/member/regperson.aspx", seen);
+			Assert.Contains("/bbsnet/index.aspx", seen);
 		}
 	}
 }
