@@ -15,13 +15,6 @@ namespace DravoLia.Tests
 	[Collection("site")]
 	public class AdminContentTests
 	{
-		private static int count;
-
-		private static string NewName(string prefix)
-		{
-			return prefix + DateTime.Now.Ticks % 100000000 + (++count);
-		}
-
 		/// <summary>A file under the web root, by the site's path (news\...\x.html or /advertise/x.gif).</summary>
 		private static string WebFile(string path)
 		{
@@ -52,7 +45,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AdminPublishesRewritesAndDeletesAnArticle()
 		{
-			string title = NewName("新闻");
+			string title = Unique.Name("新闻");
 			Browser b = AdminTests.Admin("admin", "admin");
 			string sid = Publish(b, "1", title);
 			string file = Db.Row("select filename from news where sid=" + sid)["filename"].ToString();
@@ -78,7 +71,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AdminAddsEditsAndDeletesANewsType()
 		{
-			string name = NewName("类别");
+			string name = Unique.Name("类别");
 			Browser b = AdminTests.Admin("admin", "admin");
 			b.Get("/manage/newsmanage/typeadd.aspx");
 			b.Submit("txName", name, "dlType", "8", "Button1", "保 存");
@@ -102,7 +95,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AdminAddsEditsAndDeletesATemplate()
 		{
-			string name = NewName("模板");
+			string name = Unique.Name("模板");
 			Browser b = AdminTests.Admin("admin", "admin");
 			Assert.Contains("mobanadd.aspx", b.Get("/manage/newsmanage/mobanlist.aspx"));
 			b.Get("/manage/newsmanage/mobanadd.aspx");
@@ -124,7 +117,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AdminBuildsTheHomeAndSectionPagesAndEditsTheirTemplates()
 		{
-			string title = NewName("宝典");
+			string title = Unique.Name("宝典");
 			Browser b = AdminTests.Admin("admin", "admin");
 			string file = Db.Row("select filename from news where sid=" + Publish(b, "8", title))["filename"].ToString();
 			foreach (string button in new string[] {"bnindex", "bnnews", "bnloupan", "bnZhiye", "bnGongjj", "bnCompany", "bnZhuang", "bnLaw",
@@ -194,7 +187,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AdminRecommendsEditsAndDeletesAProject()
 		{
-			string name = NewName("楼盘");
+			string name = Unique.Name("楼盘");
 			LoupanDT lou = new LoupanDT();
 			lou.name = name;
 			lou.zoneid = 1;
@@ -248,7 +241,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AdminAddsEditsAndDeletesADistrict()
 		{
-			string name = NewName("区");
+			string name = Unique.Name("区");
 			Browser b = AdminTests.Admin("admin", "admin");
 			b.Get("/manage/loumanage/zoneadd.aspx");
 			b.Submit("txName", name, "Button1", "保 存");
@@ -309,7 +302,7 @@ namespace DravoLia.Tests
 			foreach (string kind in new string[] {"sell", "buy", "lend", "hire", "hezu"})
 			{
 				string table = "house" + kind;
-				object one = AddListing(kind, NewName(kind)), two = AddListing(kind, NewName(kind)), three = AddListing(kind, NewName(kind));
+				object one = AddListing(kind, Unique.Name(kind)), two = AddListing(kind, Unique.Name(kind)), three = AddListing(kind, Unique.Name(kind));
 				b.Get("/manage/_2manage/" + kind + "list.aspx");
 				Assert.Contains(kind + "del.aspx?sid=" + three, b.Html);
 				b.Submit(AdminTests.Box(b.Html, one), "on", AdminTests.Box(b.Html, two), "on", "Button1", "删除");
@@ -323,7 +316,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AdminViewsACaseDeletesItsPicturesAndTheCase()
 		{
-			string name = NewName("样板间");
+			string name = Unique.Name("样板间");
 			int company = (int)(DateTime.Now.Ticks % 100000000) + 100000;
 			CompanyfdcDT profile = new CompanyfdcDT();
 			profile.name = name + "装饰";

@@ -14,13 +14,6 @@ namespace DravoLia.Tests
 	[Collection("site")]
 	public class AdminTests
 	{
-		private static int count;
-
-		private static string NewName(string prefix)
-		{
-			return prefix + DateTime.Now.Ticks % 100000000 + (++count);
-		}
-
 		/// <summary>Logs in at /manage/index.aspx; the browser holds the admin session when the password is right.</summary>
 		public static Browser Admin(string name, string password)
 		{
@@ -41,7 +34,7 @@ namespace DravoLia.Tests
 		/// <summary>An admin user with the given modules, made as useradd and userpermit make it.</summary>
 		private static string NewAdmin(string permits)
 		{
-			string name = NewName("u");
+			string name = Unique.Name("u");
 			HousesysuserDT user = new HousesysuserDT();
 			user.username = name;
 			user.password = Solrizo.Common.Cipher.EncryptMD5("pw");
@@ -93,7 +86,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AdminOpensSuspendsAndDeletesCompanies()
 		{
-			string name = NewName("c");
+			string name = Unique.Name("c");
 			MemberTests.RegisterCompany(name, "3");
 			string sid = Db.Row("select sid from membercompany where username='" + name + "'")["sid"].ToString();
 			CompanyfdcDT profile = new CompanyfdcDT();
@@ -131,7 +124,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AdminDeletesPersons()
 		{
-			string one = NewName("p"), two = NewName("p");
+			string one = Unique.Name("p"), two = Unique.Name("p");
 			MemberTests.RegisterPerson(one, "pw");
 			MemberTests.RegisterPerson(two, "pw");
 			object sid1 = Db.Row("select sid from memberperson where username='" + one + "'")["sid"];
@@ -146,7 +139,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AdminSendsAMessageToOneMemberAndToAll()
 		{
-			string name = NewName("m"), other = NewName("m");
+			string name = Unique.Name("m"), other = Unique.Name("m");
 			Browser person = MemberTests.RegisterPerson(name, "pw");
 			Browser otherPerson = MemberTests.RegisterPerson(other, "pw");
 			Browser b = Admin("admin", "admin");
@@ -195,7 +188,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AdminMailsAllCompaniesAndAllPersonsOnlyWhenTicked()
 		{
-			string person = NewName("e"), company = NewName("e");
+			string person = Unique.Name("e"), company = Unique.Name("e");
 			MemberTests.RegisterPerson(person, "pw");
 			MemberTests.RegisterCompany(company, "5");
 			Browser b = Admin("admin", "admin");
@@ -217,7 +210,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AdminAddsEditsPermitsAndDeletesAnAdminUser()
 		{
-			string name = NewName("a");
+			string name = Unique.Name("a");
 			Browser b = Admin("admin", "admin");
 			Assert.Contains("useradd.aspx", b.Get("/manage/usermanage/userlist.aspx"));
 			b.Get("/manage/usermanage/useradd.aspx");

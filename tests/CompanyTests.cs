@@ -14,8 +14,6 @@ namespace DravoLia.Tests
 	[Collection("site")]
 	public class CompanyTests
 	{
-		private static int count;
-
 		/// <summary>A one-pixel GIF.</summary>
 		private static readonly byte[] gif = Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAIBRAA7");
 
@@ -25,11 +23,6 @@ namespace DravoLia.Tests
 			{"house", "1", "info.aspx"},
 			{"zhuang", "3", "info.aspx"},
 			{"wuye", "5", "info.aspx"}};
-
-		private static string NewName(string prefix)
-		{
-			return prefix + DateTime.Now.Ticks % 100000000 + (++count);
-		}
 
 		/// <summary>A company of the type registered through regcompany.aspx, which logs it in, and its sid.</summary>
 		private static Browser Company(string name, string type, out int sid)
@@ -62,7 +55,7 @@ namespace DravoLia.Tests
 		{
 			for (int i = 0; i < offices.GetLength(0); i++)
 			{
-				string name = NewName("m");
+				string name = Unique.Name("m");
 				int company;
 				Browser b = Company(name, offices[i, 1], out company);
 				HousesysmessageDT message = new HousesysmessageDT();
@@ -95,7 +88,7 @@ namespace DravoLia.Tests
 			for (int i = 0; i < offices.GetLength(0); i++)
 			{
 				int company;
-				Browser b = Company(NewName("p"), offices[i, 1], out company);
+				Browser b = Company(Unique.Name("p"), offices[i, 1], out company);
 				string page = "/" + offices[i, 0] + "/companyinfo.aspx";
 				b.Get(page);
 				b.Submit("txname", "海天" + i + "公司", "txzizhi", "一级", "txaddress", "香港路8号", "txcontent", "多年经验", "bnSubmit", "提 交");
@@ -118,7 +111,7 @@ namespace DravoLia.Tests
 			for (int i = 0; i < offices.GetLength(0); i++)
 			{
 				int company;
-				Browser b = Company(NewName("a"), offices[i, 1], out company);
+				Browser b = Company(Unique.Name("a"), offices[i, 1], out company);
 				b.Get("/" + offices[i, 0] + "/changeinfo.aspx");
 				Assert.Contains("value=\"青岛\"", b.Html);
 				b.Submit("txtel", "5550199", "txanswer", "烟台", "bnSubmit", "修 改");
@@ -145,7 +138,7 @@ namespace DravoLia.Tests
 				if (offices[i, 0] == "house")
 					continue;
 				int company;
-				Browser b = Company(NewName("o"), offices[i, 1], out company);
+				Browser b = Company(Unique.Name("o"), offices[i, 1], out company);
 				string folder = "/" + offices[i, 0] + "/";
 				Assert.Contains("增值服务", b.Get(folder + "service.aspx"));
 				Assert.Contains("logout.aspx", b.Get(folder + (offices[i, 0] == "twohousez" ? "index.aspx" : "top.aspx")));
@@ -164,7 +157,7 @@ namespace DravoLia.Tests
 		private static void AgentListingRound(string kind, string table, string[] fields)
 		{
 			int company;
-			Browser b = Company(NewName("z"), "2", out company);
+			Browser b = Company(Unique.Name("z"), "2", out company);
 			Assert.Contains(kind + "add.aspx", b.Get("/twohousez/index.aspx"));
 			b.Get("/twohousez/" + kind + "add.aspx");
 			b.Submit(fields);
@@ -213,7 +206,7 @@ namespace DravoLia.Tests
 		public void DeveloperPublishesAProjectAndUploadsItsPictures()
 		{
 			int company;
-			Browser b = Company(NewName("d"), "1", out company);
+			Browser b = Company(Unique.Name("d"), "1", out company);
 			string zone = Db.Row("select sid from zone where zonename='城南区'")["sid"].ToString();
 			b.Get("/house/houseadd.aspx");
 			Assert.Contains("disabled", b.Html);
@@ -275,7 +268,7 @@ namespace DravoLia.Tests
 		public void DeveloperChangesAProjectAndRemovesItsPicturesAndTheProject()
 		{
 			int company;
-			Browser b = Company(NewName("e"), "1", out company);
+			Browser b = Company(Unique.Name("e"), "1", out company);
 			int sid = Project(company);
 			Assert.Contains("housemod.aspx?sid=" + sid, b.Get("/house/houselist.aspx"));
 			b.Get("/house/housemod.aspx?sid=" + sid);
@@ -308,7 +301,7 @@ namespace DravoLia.Tests
 		public void DecorationFirmPublishesACaseAndUploadsItsPictures()
 		{
 			int company;
-			Browser b = Company(NewName("f"), "3", out company);
+			Browser b = Company(Unique.Name("f"), "3", out company);
 			b.Get("/zhuang/layadd.aspx");
 			b.Submit("txName", "欧式厨房", "dlType", "3", "txContent", "整体橱柜", "Button1", "提 交");
 			Assert.Contains("信息发布成功", b.Html);
@@ -332,7 +325,7 @@ namespace DravoLia.Tests
 		public void DecorationFirmChangesAndDeletesACaseWithItsPictures()
 		{
 			int company;
-			Browser b = Company(NewName("g"), "3", out company);
+			Browser b = Company(Unique.Name("g"), "3", out company);
 			int sid = Case(company);
 			b.Get("/zhuang/laylist.aspx");
 			Assert.Contains("<td>客厅</td>", b.Html);
@@ -359,14 +352,14 @@ namespace DravoLia.Tests
 		public void OnlyJpgAndGifPicturesAreTaken()
 		{
 			int company;
-			Browser b = Company(NewName("j"), "1", out company);
+			Browser b = Company(Unique.Name("j"), "1", out company);
 			int project = Project(company);
 			b.Get("/house/housemod.aspx?sid=" + project);
 			b.SubmitFile("upHuxing", "plan.png", gif, "bnHuxing", "上 传");
 			Assert.Contains("请选择jpg或gif文件", b.Html);
 			Assert.Null(Db.Row("select sid from loupanimage where loupanid=" + project));
 
-			b = Company(NewName("j"), "3", out company);
+			b = Company(Unique.Name("j"), "3", out company);
 			int lay = Case(company);
 			b.Get("/zhuang/picmanage.aspx?sid=" + lay);
 			b.SubmitFile("upload", "room.bmp", gif, "bnUp", "上 传");

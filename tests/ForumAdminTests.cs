@@ -40,7 +40,7 @@ namespace DravoLia.Tests
 		/// <summary>A writer's topic on board 2 with one reply; returns the writer's name, the topic's and the reply's ids.</summary>
 		private static string[] Topic()
 		{
-			string name = ForumTests.NewName("w");
+			string name = Unique.Name("w");
 			Browser b = ForumTests.Register(name);
 			string aid = ForumTests.Post(b, "管理" + name);
 			return new string[] {name, aid, ForumTests.Reply(b, aid, "回复" + name)};
@@ -72,7 +72,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AModeratorPinsAndUnpinsATopic()
 		{
-			Browser m = Moderator(ForumTests.NewName("m"));
+			Browser m = Moderator(Unique.Name("m"));
 			string[] t = Topic();
 			Moderate(m, "article2.aspx", "Article21", t[1], "iftop", "2");
 			Assert.Equal(2, Article(t[1])["ArticleStateTop"]);
@@ -85,7 +85,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AModeratorDeletesAReplyAndATopicWithItsReplies()
 		{
-			Browser m = Moderator(ForumTests.NewName("m"));
+			Browser m = Moderator(Unique.Name("m"));
 			string[] t = Topic();
 			string other = ForumTests.Reply(ForumTests.Login(t[0], "pw"), t[1], "又一条" + t[0]);
 			Assert.Contains("文章已删除", Moderate(m, "article3.aspx", "Article31", t[2]));
@@ -101,7 +101,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AModeratorLocksTheAuthorWhoThenCannotPost()
 		{
-			Browser m = Moderator(ForumTests.NewName("m"));
+			Browser m = Moderator(Unique.Name("m"));
 			string[] t = Topic();
 			Assert.Contains("[用户屏蔽]", Moderate(m, "article4.aspx", "Article41", t[1], "iflock", "1"));
 			Assert.Equal(1, Db.Row("select UserLock from bbsuser where UserCount='" + t[0] + "'")["UserLock"]);
@@ -117,7 +117,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AModeratorArchivesAPostIntoTheArchiveCategory()
 		{
-			Browser m = Moderator(ForumTests.NewName("m"));
+			Browser m = Moderator(Unique.Name("m"));
 			string[] t = Topic();
 			string category = Db.Row("select NewsClassId from News_Class where NewsClassType=46")["NewsClassId"].ToString();
 			Assert.Contains("文章已存档", Moderate(m, "article1.aspx", "Article11", t[1], "smalltype", category, "title", "存档" + t[0], "content", "存档内容"));
@@ -141,7 +141,7 @@ namespace DravoLia.Tests
 			}
 			Run("insert into bbsforum (MainTitle, MainContent, parent) values ('other', 'other', 1)");
 			string other = Db.Row("select max(MainId) as id from bbsforum")["id"].ToString();
-			Browser m = Moderator(ForumTests.NewName("m"));
+			Browser m = Moderator(Unique.Name("m"));
 			m.Get("/bbsnet/article2.aspx?id=" + other + "&aid=" + t[1]);
 			Assert.EndsWith("/bbsnet/error.aspx?errorid=1", m.Url);
 			Assert.NotNull(Article(t[1]));
@@ -184,7 +184,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void TheAdminAddsEditsAndDeletesABoardGroupAndASubBoard()
 		{
-			string name = ForumTests.NewName("g");
+			string name = Unique.Name("g");
 			Browser b = Admin();
 			b.Get("/bbsnet/manage/admin_bbs_main.aspx");
 			b.Submit("title", name, "content", "简介", "order", "9", "Button1", "添 加");
@@ -220,7 +220,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void TheAdminAppointsAndRemovesAModerator()
 		{
-			string name = ForumTests.NewName("a");
+			string name = Unique.Name("a");
 			Browser m = Moderator(name);
 			Assert.Equal(2, Db.Row("select UserLevel from bbsuser where UserCount='" + name + "'")["UserLevel"]);
 			Assert.Contains(name, Db.Row("select MainManager from bbsforum where MainId=2")["MainManager"].ToString());
@@ -266,7 +266,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void TheAdminShowsAndDeletesAnUploadedFile()
 		{
-			string name = ForumTests.NewName("d");
+			string name = Unique.Name("d");
 			Browser u = ForumTests.Register(name);
 			u.Get("/bbsnet/post.aspx?id=2");
 			u.SubmitFile("Add_Article1$myFile", "n.txt", Encoding.ASCII.GetBytes("hello"), "Add_Article1$Upload", "上传");
@@ -288,7 +288,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void TheLogShowsWhatModeratorsDid()
 		{
-			string moderator = ForumTests.NewName("m");
+			string moderator = Unique.Name("m");
 			Browser m = Moderator(moderator);
 			string[] t = Topic();
 			Moderate(m, "article2.aspx", "Article21", t[1], "iftop", "2");
@@ -327,7 +327,7 @@ namespace DravoLia.Tests
 		public void TheFilePagesAttachReplaceAndDeleteTheFileOfANewsRecord()
 		{
 			string dir = Path.Combine(ForumTests.Root(), "007_Solrizo/src/BbsNet/JianImages/AboutNewsFile/");
-			string title = ForumTests.NewName("n");
+			string title = Unique.Name("n");
 			Run("insert into News_List (NewsTitle) values ('" + title + "')");
 			string id = Db.Row("select NewsId from News_List where NewsTitle='" + title + "'")["NewsId"].ToString();
 			string file = "/bbsnet/manage/AdminImage/admin_news_file.aspx?id=" + id + "&aboutype=1";

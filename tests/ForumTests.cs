@@ -13,13 +13,6 @@ namespace DravoLia.Tests
 	[Collection("site")]
 	public class ForumTests
 	{
-		private static int count;
-
-		public static string NewName(string prefix)
-		{
-			return prefix + DateTime.Now.Ticks % 100000000 + (++count);
-		}
-
 		public static string Root()
 		{
 			string root = AppDomain.CurrentDomain.BaseDirectory;
@@ -69,7 +62,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void RegisteringMailsTheWelcomeAndRefusesATakenName()
 		{
-			string name = NewName("r");
+			string name = Unique.Name("r");
 			Browser b = Register(name);
 			Assert.Contains("注册成功", b.Html);
 			DataRow row = Db.Row("select * from bbsuser where UserCount='" + name + "'");
@@ -88,9 +81,9 @@ namespace DravoLia.Tests
 		[Fact]
 		public void LogsInWithCookiesSeesNewMessagesAndLogsOut()
 		{
-			string name = NewName("l");
+			string name = Unique.Name("l");
 			Register(name);
-			Browser sender = Register(NewName("s"));
+			Browser sender = Register(Unique.Name("s"));
 			sender.Get("/bbsnet/infosend.aspx?name=" + name);
 			sender.Submit("Messagesend1$title", "你好", "Messagesend1$content", "一条短消息", "Messagesend1$Button1", "发 送");
 
@@ -116,7 +109,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void BrowsesBoardsTopicsPagedRepliesAndTheAuthorsProfile()
 		{
-			string name = NewName("b");
+			string name = Unique.Name("b");
 			Browser b = Register(name);
 			string title = "主题" + name;
 			string aid = Post(b, title);
@@ -140,7 +133,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void PostsATopicWithAnAttachment()
 		{
-			string name = NewName("a");
+			string name = Unique.Name("a");
 			Browser b = Register(name);
 			b.Get("/bbsnet/post.aspx?id=2");
 			b.SubmitFile("Add_Article1$myFile", "pic.gif", Convert.FromBase64String("R0lGODlhAQABAIAAAP///wAAACwAAAAAAQABAAACAkQBADs="),
@@ -161,9 +154,9 @@ namespace DravoLia.Tests
 		[Fact]
 		public void RepliesToATopic()
 		{
-			Browser author = Register(NewName("t"));
-			string aid = Post(author, "回复我" + NewName("t"));
-			string name = NewName("p");
+			Browser author = Register(Unique.Name("t"));
+			string aid = Post(author, "回复我" + Unique.Name("t"));
+			string name = Unique.Name("p");
 			string rid = Reply(Register(name), aid, "我来回复" + name);
 
 			DataRow reply = Db.Row("select * from bbsarticle where ArticleId=" + rid);
@@ -175,9 +168,9 @@ namespace DravoLia.Tests
 		[Fact]
 		public void OnlyTheAuthorEditsAPost()
 		{
-			Browser b = Register(NewName("e"));
-			string aid = Post(b, "编辑" + NewName("e"));
-			string otherName = NewName("o");
+			Browser b = Register(Unique.Name("e"));
+			string aid = Post(b, "编辑" + Unique.Name("e"));
+			string otherName = Unique.Name("o");
 			Register(otherName);
 			Browser other = Login(otherName, "pw");
 			other.Get("/bbsnet/edit.aspx?id=2&aid=" + aid);
@@ -192,7 +185,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void SearchesByBoardTitleContentAuthorAndYear()
 		{
-			string name = NewName("q");
+			string name = Unique.Name("q");
 			Browser b = Register(name);
 			string aid = Post(b, "搜索" + name);
 			string year = DateTime.Now.Year.ToString();
@@ -218,9 +211,9 @@ namespace DravoLia.Tests
 		[Fact]
 		public void SendsReadsAndDeletesAPrivateMessage()
 		{
-			string name = NewName("m");
+			string name = Unique.Name("m");
 			Browser taker = Register(name);
-			Browser b = Register(NewName("n"));
+			Browser b = Register(Unique.Name("n"));
 			b.Get("/bbsnet/userinfo.aspx?name=" + name);
 			b.Submit("Userdetail1$Button1", "发送短消息");
 			Assert.EndsWith("/bbsnet/infosend.aspx?name=" + name, b.Url);
@@ -245,7 +238,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void ThePersonalPanelShowsPostsAndChangesProfileAndPassword()
 		{
-			string name = NewName("u");
+			string name = Unique.Name("u");
 			Browser b = Register(name);
 			Post(b, "我的" + name);
 			Assert.Contains("我的" + name, b.Get("/bbsnet/userboard_article.aspx"));
@@ -267,7 +260,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void MyFilesShowAFileAndDeleteItOnlyForItsOwner()
 		{
-			string name = NewName("f");
+			string name = Unique.Name("f");
 			Browser b = Register(name);
 			b.Get("/bbsnet/post.aspx?id=2");
 			b.SubmitFile("Add_Article1$myFile", "note.txt", System.Text.Encoding.ASCII.GetBytes("hello"), "Add_Article1$Upload", "上传");
@@ -279,7 +272,7 @@ namespace DravoLia.Tests
 			b.Get("/bbsnet/filedetail.aspx?id=" + id);
 			Assert.Contains("<a href=UploadFile/" + row["UpfileFilename"], b.Html);
 			Assert.Contains("href=\"filedel.aspx?id=" + id + "\"", b.Html);
-			Browser other = Register(NewName("g"));
+			Browser other = Register(Unique.Name("g"));
 			other.Get("/bbsnet/filedel.aspx?id=" + id);
 			Assert.EndsWith("/bbsnet/error.aspx?errorid=4", other.Url);
 			Assert.True(File.Exists(path));
@@ -292,7 +285,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void LostPasswordShowsThePasswordOnlyForTheRightAnswer()
 		{
-			string name = NewName("k");
+			string name = Unique.Name("k");
 			Register(name);
 			Browser b = new Browser();
 			b.Get("/bbsnet/lostpass.aspx");

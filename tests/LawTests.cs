@@ -14,13 +14,6 @@ namespace DravoLia.Tests
 	[Collection("site")]
 	public class LawTests
 	{
-		private static int count;
-
-		private static string NewName(string prefix)
-		{
-			return prefix + DateTime.Now.Ticks % 100000000 + (++count);
-		}
-
 		/// <summary>Logs in on law/index.aspx as the firm ("1") or as a lawyer ("2").</summary>
 		private static Browser Login(string choice, string name, string password)
 		{
@@ -66,7 +59,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void TheFirmEditsItsProfileAndServices()
 		{
-			string text = NewName("简介");
+			string text = Unique.Name("简介");
 			Browser b = Login("1", "law", "law");
 			b.Get("/law/companyinfo.aspx");
 			Assert.Contains("value=\"律师事务所\"", b.Html);
@@ -82,7 +75,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void TheFirmCreatesListsAndDeletesALawyerAccount()
 		{
-			string name = NewName("lw");
+			string name = Unique.Name("lw");
 			int sid;
 			Browser lawyer = Lawyer(name, out sid);
 			Assert.EndsWith("/lawp/mframe.aspx", lawyer.Url);
@@ -121,7 +114,7 @@ namespace DravoLia.Tests
 		public void TheLawyerEditsTheProfileWithAPhotoAndALogo()
 		{
 			int sid;
-			Browser b = Lawyer(NewName("lp"), out sid);
+			Browser b = Lawyer(Unique.Name("lp"), out sid);
 			byte[] gif = Encoding.ASCII.GetBytes("GIF89a-photo");
 			b.Get("/lawp/personinfo.aspx");
 			b.SubmitFile("File1", "photo.gif", gif, "bnUpload", "上传照片", "pic1old", "", "pic1new", "", "pic2old", "", "pic2new", "");
@@ -151,7 +144,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void TheLawyerAnswersAnOpenQuestionAndEditsTheAnswer()
 		{
-			string title = NewName("问");
+			string title = Unique.Name("问");
 			LawreferDT question = new LawreferDT();
 			question.title = title;
 			question.content = "定金能退吗";
@@ -165,7 +158,7 @@ namespace DravoLia.Tests
 			string sid = Db.Row("select sid from lawrefer where title='" + title + "'")["sid"].ToString();
 
 			int lawyer;
-			Browser b = Lawyer(NewName("lq"), out lawyer);
+			Browser b = Lawyer(Unique.Name("lq"), out lawyer);
 			Assert.Contains("reply.aspx?sid=" + sid + "\"", b.Get("/lawp/question1.aspx"));
 			b.Get("/lawp/reply.aspx?sid=" + sid);
 			b.Submit("TEXTAREA1", "可以协商", "Button1", "提 交");
@@ -185,7 +178,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void TheLawyerChangesThePasswordOnlyWithTheRightOldOneAndLogsOut()
 		{
-			string name = NewName("lc");
+			string name = Unique.Name("lc");
 			int sid;
 			Browser b = Lawyer(name, out sid);
 			Assert.Contains("question1.aspx", b.Get("/lawp/top.aspx"));

@@ -11,18 +11,11 @@ namespace DravoLia.Tests
 	[Collection("site")]
 	public class ListingShowTests
 	{
-		private static int count;
-
-		private static string NewName(string prefix)
-		{
-			return prefix + DateTime.Now.Ticks % 100000000 + (++count);
-		}
-
 		/// <summary>An approved agent (中介) with its company profile; gives the member's sid.</summary>
 		private static int Agent(string name)
 		{
 			MembercompanyDT member = new MembercompanyDT();
-			member.username = NewName("zj");
+			member.username = Unique.Name("zj");
 			member.regdate = DateTime.Now;
 			member.type = 2;
 			member.state = 1;
@@ -90,8 +83,8 @@ namespace DravoLia.Tests
 		[Fact]
 		public void TheForSaleSearchFindsAListingWhoseDetailLeadsToTheAgentsSite()
 		{
-			string name = NewName("出售");
-			string company = NewName("安居");
+			string name = Unique.Name("出售");
+			string company = Unique.Name("安居");
 			int agent = Agent(company);
 			string near = Sell(name + "东", "城东区", 45, 75, "中介", agent, DateTime.Now);
 			string far = Sell(name + "西", "城西区", 45, 75, "个人", 0, DateTime.Now);
@@ -111,7 +104,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void SearchFiltersExcludeWhatDoesNotMatchAndIgnoreWhatIsNoNumber()
 		{
-			string name = NewName("旧房");
+			string name = Unique.Name("旧房");
 			string old = Sell(name, "城南区", 60, 80, "个人", 0, DateTime.Now.AddDays(-30));
 			string link = "selldetail.aspx?sid=" + old + "\"";
 			Assert.Contains(link, Search("/twohouseshow/houselist.aspx", "housename", name, "day", "30", "pfrom", "60", "ato", "80", "source", "个人"));
@@ -130,8 +123,8 @@ namespace DravoLia.Tests
 		[Fact]
 		public void TheForRentSearchFindsAListingWhoseDetailLeadsToTheAgentsSite()
 		{
-			string name = NewName("出租");
-			string company = NewName("安家");
+			string name = Unique.Name("出租");
+			string company = Unique.Name("安家");
 			int agent = Agent(company);
 			string cheap = Lend(name + "甲", "城南区", 900, "中介", agent);
 			string dear = Lend(name + "乙", "城南区", 3000, "中介", agent);
@@ -148,7 +141,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void TheWantToBuyListLeadsToTheDetail()
 		{
-			string name = NewName("求购");
+			string name = Unique.Name("求购");
 			HousebuyDT buy = new HousebuyDT();
 			buy.housename = name;
 			buy.sellprice = 40;
@@ -169,7 +162,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void TheWantToRentListLeadsToTheDetail()
 		{
-			string name = NewName("求租");
+			string name = Unique.Name("求租");
 			HousehireDT hire = new HousehireDT();
 			hire.housename = name;
 			hire.sellprice = 800;
@@ -190,7 +183,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void TheFlatShareListLeadsToTheDetail()
 		{
-			string address = NewName("南京路");
+			string address = Unique.Name("南京路");
 			HousehezuDT hezu = new HousehezuDT();
 			hezu.xing = "李女士";
 			hezu.age = 25;
@@ -213,11 +206,11 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AnAgentsSiteListsTheAgentsAndSearchesItsOwnListings()
 		{
-			string company = NewName("置业");
+			string company = Unique.Name("置业");
 			int agent = Agent(company);
-			string small = Sell(NewName("小户"), "城东区", 45, 75, "中介", agent, DateTime.Now);
-			string large = Sell(NewName("大宅"), "城西区", 150, 180, "中介", agent, DateTime.Now);
-			string lend = Lend(NewName("租"), "城南区", 900, "中介", agent);
+			string small = Sell(Unique.Name("小户"), "城东区", 45, 75, "中介", agent, DateTime.Now);
+			string large = Sell(Unique.Name("大宅"), "城西区", 150, 180, "中介", agent, DateTime.Now);
+			string lend = Lend(Unique.Name("租"), "城南区", 900, "中介", agent);
 
 			Browser b = new Browser();
 			b.Get("/twohouseshow/indexz.aspx?sid=" + agent);

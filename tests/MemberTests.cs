@@ -12,13 +12,6 @@ namespace DravoLia.Tests
 	[Collection("site")]
 	public class MemberTests
 	{
-		private static int count;
-
-		private static string NewName(string prefix)
-		{
-			return prefix + DateTime.Now.Ticks % 100000000 + (++count);
-		}
-
 		/// <summary>Registers a person through regperson.aspx: terms, then the form.</summary>
 		public static Browser RegisterPerson(string name, string password)
 		{
@@ -61,7 +54,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void PersonRegistersAndLandsLoggedIn()
 		{
-			string name = NewName("p");
+			string name = Unique.Name("p");
 			Browser b = RegisterPerson(name, "secret");
 			Assert.Contains("window.location='../twohouse/index.aspx'", b.Html);
 			Assert.Contains(name, b.Get("/twohouse/index.aspx"));
@@ -87,7 +80,7 @@ namespace DravoLia.Tests
 				{"5", "/wuye/index.htm", "top.aspx"}};
 			for (int i = 0; i < landings.GetLength(0); i++)
 			{
-				string name = NewName("c");
+				string name = Unique.Name("c");
 				Browser b = RegisterCompany(name, landings[i, 0]);
 				Assert.Contains("window.location='" + landings[i, 1] + "'", b.Html);
 				Assert.Contains(landings[i, 2], b.Get(landings[i, 1]));
@@ -108,7 +101,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void PersonLogsInThroughTheFormAndThroughThePostedHandler()
 		{
-			string name = NewName("l");
+			string name = Unique.Name("l");
 			RegisterPerson(name, "secret");
 			Browser b = Login("/member/loginp.aspx", "Loginp1", name, "secret");
 			Assert.EndsWith("/twohouse/index.aspx", b.Url);
@@ -127,7 +120,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void WrongPasswordIsRefused()
 		{
-			string name = NewName("w");
+			string name = Unique.Name("w");
 			RegisterPerson(name, "secret");
 			Browser b = Login("/member/loginp.aspx", "Loginp1", name, "wrong");
 			Assert.EndsWith("/member/loginp.aspx", b.Url);
@@ -138,7 +131,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void CompanyLogsInOnceItsAccountIsOpened()
 		{
-			string name = NewName("o");
+			string name = Unique.Name("o");
 			RegisterCompany(name, "2");
 			Assert.Contains("尚未开通", Login("/member/login.aspx", "Loginc1", name, "pw").Html);
 
@@ -161,7 +154,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void MembersRecoverTheirPasswords()
 		{
-			string person = NewName("f");
+			string person = Unique.Name("f");
 			RegisterPerson(person, "secret");
 			Browser b = new Browser();
 			b.Get("/member/forgetp.aspx");
@@ -170,7 +163,7 @@ namespace DravoLia.Tests
 			b.Submit("txname", person, "txquestion", "宠物", "txanswer", "小白", "bnSubmit", "取回密码");
 			Assert.Contains("密码取回失败", b.Html);
 
-			string company = NewName("g");
+			string company = Unique.Name("g");
 			RegisterCompany(company, "3");
 			b.Get("/member/forgetc.aspx");
 			b.Submit("txname", company, "txquestion", "城市", "txanswer", "青岛", "bnSubmit", "取回密码");

@@ -12,13 +12,6 @@ namespace DravoLia.Tests
 	[Collection("site")]
 	public class PersonTests
 	{
-		private static int count;
-
-		private static string NewName(string prefix)
-		{
-			return prefix + DateTime.Now.Ticks % 100000000 + (++count);
-		}
-
 		/// <summary>A person registered and logged in, and the member's sid.</summary>
 		private static Browser Person(string name, out int sid)
 		{
@@ -33,7 +26,7 @@ namespace DravoLia.Tests
 		private static DataRow ListingRound(string kind, string table, string field, string column, string[] fields)
 		{
 			int member;
-			Browser b = Person(NewName("h"), out member);
+			Browser b = Person(Unique.Name("h"), out member);
 			Assert.Contains(kind + "add.aspx", b.Get("/twohouse/index.aspx"));
 			b.Get("/twohouse/" + kind + "add.aspx");
 			b.Submit(fields);
@@ -73,7 +66,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void DashboardShowsTheMembersSystemMessages()
 		{
-			string name = NewName("m");
+			string name = Unique.Name("m");
 			int member;
 			Browser b = Person(name, out member);
 			HousesysmessageDT message = new HousesysmessageDT();
@@ -131,7 +124,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void PersonChangesThePasswordOnlyWithTheRightOldOne()
 		{
-			string name = NewName("c");
+			string name = Unique.Name("c");
 			int member;
 			Browser b = Person(name, out member);
 			b.Get("/twohouse/changepwd.aspx");
@@ -150,7 +143,7 @@ namespace DravoLia.Tests
 		public void LogoutEndsTheSession()
 		{
 			int member;
-			Browser b = Person(NewName("o"), out member);
+			Browser b = Person(Unique.Name("o"), out member);
 			Assert.Contains("logout.aspx", b.Get("/twohouse/index.aspx"));
 			Assert.Contains("您已经安全退出", b.Get("/twohouse/logout.aspx"));
 			foreach (string page in new string[] {"index.aspx", "selllist.aspx", "selladd.aspx", "changepwd.aspx"})
@@ -164,8 +157,8 @@ namespace DravoLia.Tests
 		public void APersonCannotPublishMoreThanTheCapOrDeleteAnothersListing()
 		{
 			int member, other;
-			Browser b = Person(NewName("k"), out member);
-			Person(NewName("k"), out other);
+			Browser b = Person(Unique.Name("k"), out member);
+			Person(Unique.Name("k"), out other);
 			int cap = Convert.ToInt32(Db.Row("select gerennum from systeminfo where sid=1")["gerennum"]);
 			HousebuyBN bn = new HousebuyBN(null);
 			for (int i = 0; i < cap; i++)

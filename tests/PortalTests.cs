@@ -15,13 +15,6 @@ namespace DravoLia.Tests
 	[Collection("site")]
 	public class PortalTests
 	{
-		private static int count;
-
-		private static string NewName(string prefix)
-		{
-			return prefix + DateTime.Now.Ticks % 100000000 + (++count);
-		}
-
 		/// <summary>An opened company of the type, with the profile its public pages show.</summary>
 		private static int Company(int type, string name)
 		{
@@ -57,7 +50,7 @@ namespace DravoLia.Tests
 			project.district = "城西区";
 			project.address = "山东路1号";
 			project.junjia = 8000;
-			project.companyid = Company(1, NewName("dev"));
+			project.companyid = Company(1, Unique.Name("dev"));
 			LoupanBN bn = new LoupanBN(null);
 			int sid = bn.AddId(project);
 			bn.Dispose();
@@ -77,7 +70,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void NewsListsShowTheirTypesOpenTheArticlesAndTheSearchNarrowsThem()
 		{
-			string title = NewName("新闻");
+			string title = Unique.Name("新闻");
 			Browser admin = AdminTests.Admin("admin", "admin");
 			string[] types = {"1", "8", "15", "14", "20"};
 			foreach (string type in types)
@@ -106,7 +99,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void VisitorBrowsesADistrictsProjectsAndOpensOneWithItsPictures()
 		{
-			string name = NewName("楼盘");
+			string name = Unique.Name("楼盘");
 			int sid = Project(name, true);
 			Browser b = new Browser();
 			Assert.Contains("housedetail.aspx?sid=" + sid + "\" target=\"_blank\">" + name + "<", b.Get("/houseshow/houselist.aspx?sid=2"));
@@ -126,9 +119,9 @@ namespace DravoLia.Tests
 		[Fact]
 		public void DistrictListPagesThroughItsButtons()
 		{
-			string name = NewName("分页");
+			string name = Unique.Name("分页");
 			LoupanBN bn = new LoupanBN(null);
-			int developer = Company(1, NewName("dev"));
+			int developer = Company(1, Unique.Name("dev"));
 			for (int i = 0; i < 13; i++)
 			{
 				LoupanDT project = new LoupanDT();
@@ -151,7 +144,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AProjectIsRatedOncePerAddress()
 		{
-			int sid = Project(NewName("评分"), true);
+			int sid = Project(Unique.Name("评分"), true);
 			Browser b = new Browser();
 			b.Get("/houseshow/housescore.aspx?sid=" + sid);
 			b.Submit("rprice", "5", "rhousetype", "4", "rwuye", "3", "rquality", "3", "rtraffic", "2", "rinvironment", "1", "Button1", "提交评分");
@@ -170,7 +163,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void ACommentShowsOnTheProjectAndInItsCommentList()
 		{
-			int sid = Project(NewName("留言"), false);
+			int sid = Project(Unique.Name("留言"), false);
 			Browser b = new Browser();
 			b.Get("/houseshow/housedetail.aspx?sid=" + sid);
 			b.Submit("txNichen", "", "txContent", "");
@@ -185,7 +178,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void TheDirectoryListsOpenedCompaniesAndOpensEachOnItsOwnPage()
 		{
-			string agent = NewName("中介"), decorator = NewName("装饰"), property = NewName("物业");
+			string agent = Unique.Name("中介"), decorator = Unique.Name("装饰"), property = Unique.Name("物业");
 			int agentSid = Company(2, agent), decoratorSid = Company(3, decorator), propertySid = Company(5, property);
 			Browser b = new Browser();
 			Assert.Contains("·<a href=/twohouseshow/indexz.aspx?sid=" + agentSid + " target=_blank>" + agent + "公司</a>", b.Get("/company/company.aspx?sid=2"));
@@ -203,7 +196,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void DecorationGalleriesAndAFirmsCardShowItsCases()
 		{
-			string firm = NewName("家装");
+			string firm = Unique.Name("家装");
 			int company = Company(3, firm);
 			JiazhuangDT job = new JiazhuangDT();
 			job.name = firm + "案例";
@@ -235,7 +228,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void LegalPagesShowTheFirmItsLawyersAndAnsweredQuestions()
 		{
-			string lawyer = NewName("律师");
+			string lawyer = Unique.Name("律师");
 			LawyerDT man = new LawyerDT();
 			man.username = lawyer;
 			man.password = "pw";
@@ -244,7 +237,7 @@ namespace DravoLia.Tests
 			LawyerBN bn = new LawyerBN(null);
 			bn.Add(man);
 			bn.Dispose();
-			string title = NewName("问题");
+			string title = Unique.Name("问题");
 			LawreferDT question = new LawreferDT();
 			question.title = title;
 			question.content = "房子漏水怎么办";
@@ -273,7 +266,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void AQuestionIsStoredFromTheConsultingPageAndFromTheStaticForm()
 		{
-			string title = NewName("咨询");
+			string title = Unique.Name("咨询");
 			Browser b = new Browser();
 			b.Get("/lawshow/index2.aspx");
 			b.Submit("txtitle", title, "txcontent", "", "txman", "", "txlink", "", "Button1", "提交咨询");

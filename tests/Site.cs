@@ -183,4 +183,17 @@ namespace DravoLia.Tests
 			}
 		}
 	}
+
+	/// <summary>
+	/// Names that no other test has used, for the rows the tests make in the shared database.
+	/// </summary>
+	public static class Unique
+	{
+		private static int count;
+
+		public static string Name(string prefix)
+		{
+			return prefix + DateTime.Now.Ticks % 100000000 + (++count);
+		}
+	}
 }
