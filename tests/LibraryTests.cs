@@ -16,6 +16,7 @@ namespace DravoLia.Tests
 	{
 		private const string IE = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1)";
 		private const string NN6 = "Mozilla/5.0 (Windows; U; Windows NT 5.1; en-US; rv:0.9.4.1) Gecko/20020508 Netscape6/6.2.3";
+		private const string Chromium = "Mozilla/5.0 (X11; Linux x86_64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/156.0.0.0 Safari/537.36";
 
 		[Fact]
 		public void MenuItemsPostBackTheirSelection()
@@ -46,6 +47,7 @@ namespace DravoLia.Tests
 		[Theory]
 		[InlineData(IE, true)]
 		[InlineData(NN6, true)]
+		[InlineData(Chromium, true)]
 		[InlineData(null, false)]
 		public void MenusScriptOnlyTheBrowsersTheyKnow(string userAgent, bool scripted)
 		{
