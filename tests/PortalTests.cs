@@ -285,8 +285,16 @@ namespace DravoLia.Tests
 		}
 
 		[Fact]
-		public void TheBuiltHomeAndSectionPagesLinkToWorkingPages()
+		public void TheBuiltHomeAndSectionPagesLinkToWorkingPagesAndShowPicturesThatExist()
 		{
+			LawreferDT question = new LawreferDT();
+			question.title = Unique.Name("答");
+			question.username = "网友";
+			question.askdate = question.replydate = DateTime.Now;
+			question.param1 = "1";
+			LawreferBN lawrefer = new LawreferBN(null);
+			lawrefer.Add(question);
+			lawrefer.Dispose();
 			Browser admin = AdminTests.Admin("admin", "admin");
 			foreach (string button in new string[] {"bnindex", "bnnews", "bnloupan", "bnZhiye", "bnGongjj", "bnCompany", "bnZhuang", "bnLaw",
 				"bnSell", "bnBuy", "bnGuide1", "bnLend", "bnHire", "bnHezu", "bnGuide2", "bnLawl"})
@@ -300,7 +308,7 @@ namespace DravoLia.Tests
 				"/company/index.htm", "/zhuangshow/index.htm", "/lawshow/index.htm"})
 			{
 				Uri from = new Uri(new Uri(SiteFixture.Url), page);
-				foreach (Match link in Regex.Matches(b.Get(page), "href=[\"']?([^\"' >]+)", RegexOptions.IgnoreCase))
+				foreach (Match link in Regex.Matches(b.Get(page), "(?:href|src|background)=[\"']?([^\"' >]+)", RegexOptions.IgnoreCase))
 				{
 					string target = link.Groups[1].Value;
 					if (target.StartsWith("http") || target.StartsWith("javascript") || target.StartsWith("mailto") || target.StartsWith("#"))
@@ -321,6 +329,8 @@ namespace DravoLia.Tests
 			}
 			Assert.Contains("/member/regperson.aspx", seen);
 			Assert.Contains("/bbsnet/index.aspx", seen);
+			foreach (string picture in new string[] {"/images/housebg1.jpg", "/images/house1.gif", "/images/more1.gif", "/images/question.gif"})
+				Assert.Contains(picture, seen);
 		}
 	}
 }
