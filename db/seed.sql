@@ -186,10 +186,10 @@ insert into pageindex (name, content) values (N'网站首页 /index.htm', N'<htm
 <body>
 <p><a href=/news/index.htm>新闻</a> <a href=/houseshow/index.htm>楼盘</a> <a href=/adviser/index.htm>置业顾问</a> <a href=/company/index.htm>企业名录</a> <a href=/zhuangshow/index.htm>家居装修</a> <a href=/lawshow/index.htm>法律</a> <a href=/bbsnet/index.aspx>论坛</a></p>
 <p><a href=/twohouseshow/houselist.aspx>二手房出售</a> <a href=/twohouseshow/housebuylist.aspx>二手房求购</a> <a href=/lendshow/houselistl.aspx>房屋出租</a> <a href=/lendshow/houselisth.aspx>房屋求租</a> <a href=/lendshow/houselistz.aspx>合租</a></p>
-<form method=post action=/member/loginp2.aspx target=_blank>个人会员 用户名 <input name=uname> 密码 <input type=password name=pwd> <input type=submit value=登录> <a href=/member/regperson.aspx>注册</a></form>
-<form method=post action=/member/loginc2.aspx target=_blank>企业会员 用户名 <input name=uname> 密码 <input type=password name=pwd> <input type=submit value=登录> <a href=/member/regcompany.aspx>注册</a></form>
-<form method=post action=/twohouseshow/houselist.aspx>二手房出售 <input name=housename> <input type=submit value=搜索></form>
-<form method=post action=/lendshow/houselistl.aspx>房屋出租 <input name=housename> <input type=submit value=搜索></form>
+<form method=post accept-charset=utf-8 action=/member/loginp2.aspx target=_blank>个人会员 用户名 <input name=uname> 密码 <input type=password name=pwd> <input type=submit value=登录> <a href=/member/regperson.aspx>注册</a></form>
+<form method=post accept-charset=utf-8 action=/member/loginc2.aspx target=_blank>企业会员 用户名 <input name=uname> 密码 <input type=password name=pwd> <input type=submit value=登录> <a href=/member/regcompany.aspx>注册</a></form>
+<form method=post accept-charset=utf-8 action=/twohouseshow/houselist.aspx>二手房出售 <input name=housename> <input type=submit value=搜索></form>
+<form method=post accept-charset=utf-8 action=/lendshow/houselistl.aspx>房屋出租 <input name=housename> <input type=submit value=搜索></form>
 <h3>新闻导读</h3>$daodu
 <h3>区域楼盘</h3><table><tr>$zonelist</tr></table>
 <h3>购房宝典</h3>$baodian
@@ -216,7 +216,7 @@ insert into pageindex (name, content) values (N'新闻中心 /news/index.htm', N
 </head>
 <body>
 <p><a href=/index.htm>首页</a> <a href=newslist.aspx?sid=1>本地新闻</a> <a href=newslist.aspx?sid=2>国内新闻</a> <a href=newslist.aspx?sid=3>市场走向</a> <a href=newslist.aspx?sid=5>专家观点</a> <a href=newslist.aspx?sid=6>金融财经</a></p>
-<form method=post action=newslist.aspx>标题 <input name=txtitle> 从 <input name=txfrom> 到 <input name=txto> <input type=submit value=搜索></form>
+<form method=post accept-charset=utf-8 action=newslist.aspx>标题 <input name=txtitle> 从 <input name=txfrom> 到 <input name=txto> <input type=submit value=搜索></form>
 $flash1
 <h3>头条</h3>$topnews
 <h3>本地新闻</h3>$qdnews
@@ -258,7 +258,7 @@ insert into pageindex (name, content) values (N'置业顾问 /adviser/index.htm'
 </head>
 <body>
 <p><a href=/index.htm>首页</a> <a href=newslist.aspx?sid=8>购房宝典</a> <a href=newslist.aspx?sid=10>按揭贷款</a> <a href=newslist.aspx?sid=11>房产经纪</a> <a href=newslist.aspx?sid=12>公积金</a> <a href=newslist.aspx?sid=13>合同范本</a> <a href=gongjj.htm>公积金专题</a></p>
-<form method=post action=newslist.aspx>标题 <input name=txtitle> 从 <input name=txfrom> 到 <input name=txto> <input type=submit value=搜索></form>
+<form method=post accept-charset=utf-8 action=newslist.aspx>标题 <input name=txtitle> 从 <input name=txfrom> 到 <input name=txto> <input type=submit value=搜索></form>
 $flash1
 <h3>购房宝典</h3>$baodian
 <h3>本地新闻</h3>$qdnews
@@ -313,7 +313,7 @@ insert into pageindex (name, content) values (N'家居装修 /zhuangshow/index.h
 </head>
 <body>
 <p><a href=/index.htm>首页</a> <a href=newslist.aspx?sid=14>装修资讯</a> <a href=newslist.aspx?sid=19>装修指南</a> <a href=newslist.aspx?sid=22>装修沙龙</a> <a href=zhanshi.aspx?sid=1>卧室</a> <a href=zhanshi.aspx?sid=2>客厅</a> <a href=zhanshi.aspx?sid=3>厨房</a> <a href=zhanshi.aspx?sid=4>卫浴间</a> <a href=zhanshi.aspx?sid=5>书房</a></p>
-<form method=post action=newslist.aspx>标题 <input name=txtitle> 从 <input name=txfrom> 到 <input name=txto> <input type=submit value=搜索></form>
+<form method=post accept-charset=utf-8 action=newslist.aspx>标题 <input name=txtitle> 从 <input name=txfrom> 到 <input name=txto> <input type=submit value=搜索></form>
 $flash1
 <h3>装修资讯</h3>$zixun
 <h3>本地新闻</h3>$qdnews
@@ -331,14 +331,14 @@ insert into pageindex (name, content) values (N'法律 /lawshow/index.htm', N'<h
 </head>
 <body>
 <p><a href=/index.htm>首页</a> <a href=info.aspx>律师事务所</a> <a href=infoservice.aspx>服务项目</a> <a href=index2.aspx>法律咨询</a> <a href=newslist.aspx?sid=15>房产交易</a> <a href=newslist.aspx?sid=16>房屋租赁</a> <a href=newslist.aspx?sid=17>物业管理</a> <a href=newslist.aspx?sid=18>信贷法律</a></p>
-<form method=post action=newslist.aspx>标题 <input name=txtitle> 从 <input name=txfrom> 到 <input name=txto> <input type=submit value=搜索></form>
+<form method=post accept-charset=utf-8 action=newslist.aspx>标题 <input name=txtitle> 从 <input name=txfrom> 到 <input name=txto> <input type=submit value=搜索></form>
 $flash1
 <h3>房产交易</h3>$jiaoyi
 <h3>房屋租赁</h3>$zulin
 <h3>物业管理</h3>$wuye
 <h3>信贷法律</h3>$xindai
 <h3>咨询解答</h3>$qulist
-<form method=post action=refer.aspx>
+<form method=post accept-charset=utf-8 action=refer.aspx>
 <p>问题 <input name=txtitle></p>
 <p><textarea name=txcontent></textarea></p>
 <p>姓名 <input name=txman> 联系方式 <input name=txlink> <input type=submit value=提交></p>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Text;
 using System.Text.RegularExpressions;
 using Solrizo.DravoLia.Business;
 using Solrizo.DravoLia.Structure;
@@ -277,6 +278,12 @@ namespace DravoLia.Tests
 			Assert.Equal("网友", row["username"]);
 			Assert.Equal("0", row["param1"].ToString());
 
+			Browser admin = AdminTests.Admin("admin", "admin");
+			admin.Get("/manage/indexmanage/pagebuild.aspx");
+			admin.Submit("bnLaw", "生成");
+			// a browser posts the built gb2312 page's form in its accept-charset, else in gb2312
+			Match charset = Regex.Match(Regex.Match(b.Get("/lawshow/index.htm"), "<form[^>]*action=refer.aspx>").Value, "accept-charset=([\\w-]+)");
+			b.FormEncoding = Encoding.GetEncoding(charset.Success ? charset.Groups[1].Value : "gb2312");
 			b.Post("/lawshow/refer.aspx", "txtitle", title + "静态", "txcontent", "押金不退", "txman", "张三", "txlink", "5550100");
 			Assert.Contains("window.location='index.htm'", b.Html);
 			row = Db.Row("select * from lawrefer where title='" + title + "静态'");

@@ -80,6 +80,8 @@ namespace DravoLia.Tests
 		public string Html;
 		/// <summary>The User-Agent header sent, none when null.</summary>
 		public string UserAgent;
+		/// <summary>The encoding that Submit and Post send the fields in, as a page's charset or its form's accept-charset gives.</summary>
+		public Encoding FormEncoding = Encoding.UTF8;
 
 		public string Get(string path)
 		{
@@ -103,7 +105,7 @@ namespace DravoLia.Tests
 		{
 			StringBuilder body = new StringBuilder();
 			foreach (KeyValuePair<string, string> field in Fields(nameValues))
-				body.Append((body.Length > 0 ? "&" : "") + HttpUtility.UrlEncode(field.Key) + "=" + HttpUtility.UrlEncode(field.Value));
+				body.Append((body.Length > 0 ? "&" : "") + HttpUtility.UrlEncode(field.Key, FormEncoding) + "=" + HttpUtility.UrlEncode(field.Value, FormEncoding));
 			return Send(Url, "application/x-www-form-urlencoded", Encoding.UTF8.GetBytes(body.ToString()));
 		}
 
