@@ -124,8 +124,8 @@ namespace DravoLia.Tests
 				"bnSell", "bnBuy", "bnGuide1", "bnLend", "bnHire", "bnHezu", "bnGuide2", "bnLawl"})
 				Build(b, button);
 			string home = Built("index.htm");
-			Assert.Contains("<form method=post action=/member/loginp2.aspx target=_blank>", home);
-			Assert.Contains("<form method=post action=/member/loginc2.aspx target=_blank>", home);
+			Assert.Contains("<form method=post accept-charset=utf-8 action=/member/loginp2.aspx target=_blank>", home);
+			Assert.Contains("<form method=post accept-charset=utf-8 action=/member/loginc2.aspx target=_blank>", home);
 			Assert.Contains("<a href=/" + file + "  target=_blank>" + title + "</a>", home);
 			Assert.Contains("<a href=../" + file + " ", Built("adviser/index.htm"));
 			Assert.DoesNotContain("$", home);

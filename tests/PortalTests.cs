@@ -283,7 +283,7 @@ namespace DravoLia.Tests
 			admin.Submit("bnLaw", "生成");
 			// a browser posts the built gb2312 page's form in its accept-charset, else in gb2312
 			Match charset = Regex.Match(Regex.Match(b.Get("/lawshow/index.htm"), "<form[^>]*action=refer.aspx>").Value, "accept-charset=([\\w-]+)");
-			b.FormEncoding = Encoding.GetEncoding(charset.Success ? charset.Groups[1].Value : "gb2312");
+			b.Charset = Encoding.GetEncoding(charset.Success ? charset.Groups[1].Value : "gb2312");
 			b.Post("/lawshow/refer.aspx", "txtitle", title + "静态", "txcontent", "押金不退", "txman", "张三", "txlink", "5550100");
 			Assert.Contains("window.location='index.htm'", b.Html);
 			row = Db.Row("select * from lawrefer where title='" + title + "静态'");
@@ -310,6 +310,7 @@ namespace DravoLia.Tests
 				admin.Submit(button, "生成");
 			}
 			Browser b = new Browser();
+			b.Charset = Encoding.GetEncoding("gb2312");
 			List<string> seen = new List<string>();
 			foreach (string page in new string[] {"/index.htm", "/news/index.htm", "/houseshow/index.htm", "/adviser/index.htm", "/adviser/gongjj.htm",
 				"/company/index.htm", "/zhuangshow/index.htm", "/lawshow/index.htm"})
@@ -321,7 +322,8 @@ namespace DravoLia.Tests
 					if (target.StartsWith("http") || target.StartsWith("javascript") || target.StartsWith("mailto") || target.StartsWith("#"))
 						continue;
 					target = new Uri(from, target.Replace('\\', '/')).PathAndQuery;
-					if (seen.Contains(target))
+					// members' uploads: some tests add their rows without the file
+					if (seen.Contains(target) || target.StartsWith("/upimage/"))
 						continue;
 					seen.Add(target);
 					try

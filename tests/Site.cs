@@ -80,8 +80,8 @@ namespace DravoLia.Tests
 		public string Html;
 		/// <summary>The User-Agent header sent, none when null.</summary>
 		public string UserAgent;
-		/// <summary>The encoding that Submit and Post send the fields in, as a page's charset or its form's accept-charset gives.</summary>
-		public Encoding FormEncoding = Encoding.UTF8;
+		/// <summary>The charset pages are read in and forms posted in, as a page's charset or its form's accept-charset gives.</summary>
+		public Encoding Charset = Encoding.UTF8;
 
 		public string Get(string path)
 		{
@@ -105,7 +105,7 @@ namespace DravoLia.Tests
 		{
 			StringBuilder body = new StringBuilder();
 			foreach (KeyValuePair<string, string> field in Fields(nameValues))
-				body.Append((body.Length > 0 ? "&" : "") + HttpUtility.UrlEncode(field.Key, FormEncoding) + "=" + HttpUtility.UrlEncode(field.Value, FormEncoding));
+				body.Append((body.Length > 0 ? "&" : "") + HttpUtility.UrlEncode(field.Key, Charset) + "=" + HttpUtility.UrlEncode(field.Value, Charset));
 			return Send(Url, "application/x-www-form-urlencoded", Encoding.UTF8.GetBytes(body.ToString()));
 		}
 
@@ -160,7 +160,7 @@ namespace DravoLia.Tests
 					s.Write(body, 0, body.Length);
 			}
 			using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
-			using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+			using (StreamReader reader = new StreamReader(response.GetResponseStream(), Charset))
 			{
 				Url = response.ResponseUri.ToString();
 				Html = reader.ReadToEnd();
