@@ -27,7 +27,7 @@ namespace DravoLia.Tests
 			return File.ReadAllText(WebFile(path), Encoding.GetEncoding("gb2312"));
 		}
 
-		private static void Build(Browser b, string button)
+		public static void Build(Browser b, string button)
 		{
 			b.Get("/manage/indexmanage/pagebuild.aspx");
 			b.Submit(button, "生成");

@@ -279,8 +279,7 @@ namespace DravoLia.Tests
 			Assert.Equal("0", row["param1"].ToString());
 
 			Browser admin = AdminTests.Admin("admin", "admin");
-			admin.Get("/manage/indexmanage/pagebuild.aspx");
-			admin.Submit("bnLaw", "生成");
+			AdminContentTests.Build(admin, "bnLaw");
 			// a browser posts the built gb2312 page's form in its accept-charset, else in gb2312
 			Match charset = Regex.Match(Regex.Match(b.Get("/lawshow/index.htm"), "<form[^>]*action=refer.aspx>").Value, "accept-charset=([\\w-]+)");
 			b.Charset = Encoding.GetEncoding(charset.Success ? charset.Groups[1].Value : "gb2312");
@@ -305,10 +304,7 @@ namespace DravoLia.Tests
 			Browser admin = AdminTests.Admin("admin", "admin");
 			foreach (string button in new string[] {"bnindex", "bnnews", "bnloupan", "bnZhiye", "bnGongjj", "bnCompany", "bnZhuang", "bnLaw",
 				"bnSell", "bnBuy", "bnGuide1", "bnLend", "bnHire", "bnHezu", "bnGuide2", "bnLawl"})
-			{
-				admin.Get("/manage/indexmanage/pagebuild.aspx");
-				admin.Submit(button, "生成");
-			}
+				AdminContentTests.Build(admin, button);
 			Browser b = new Browser();
 			b.Charset = Encoding.GetEncoding("gb2312");
 			List<string> seen = new List<string>();
