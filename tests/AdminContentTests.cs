@@ -34,6 +34,14 @@ namespace DravoLia.Tests
 			Assert.Contains("生成页面成功", b.Html);
 		}
 
+		/// <summary>Builds the home page, the section pages and the listing fragments, every button of pagebuild.aspx.</summary>
+		public static void BuildAll(Browser b)
+		{
+			foreach (string button in new string[] {"bnindex", "bnnews", "bnloupan", "bnZhiye", "bnGongjj", "bnCompany", "bnZhuang", "bnLaw",
+				"bnSell", "bnBuy", "bnGuide1", "bnLend", "bnHire", "bnHezu", "bnGuide2", "bnLawl"})
+				Build(b, button);
+		}
+
 		public static string Publish(Browser b, string type, string title)
 		{
 			b.Get("/manage/newsmanage/addnew.aspx");
@@ -120,9 +128,7 @@ namespace DravoLia.Tests
 			string title = Unique.Name("宝典");
 			Browser b = AdminTests.Admin("admin", "admin");
 			string file = Db.Row("select filename from news where sid=" + Publish(b, "8", title))["filename"].ToString();
-			foreach (string button in new string[] {"bnindex", "bnnews", "bnloupan", "bnZhiye", "bnGongjj", "bnCompany", "bnZhuang", "bnLaw",
-				"bnSell", "bnBuy", "bnGuide1", "bnLend", "bnHire", "bnHezu", "bnGuide2", "bnLawl"})
-				Build(b, button);
+			BuildAll(b);
 			string home = Built("index.htm");
 			Assert.Contains("<form method=post accept-charset=utf-8 action=/member/loginp2.aspx target=_blank>", home);
 			Assert.Contains("<form method=post accept-charset=utf-8 action=/member/loginc2.aspx target=_blank>", home);

@@ -11,29 +11,6 @@ namespace DravoLia.Tests
 	[Collection("site")]
 	public class ListingShowTests
 	{
-		/// <summary>An approved agent (中介) with its company profile; gives the member's sid.</summary>
-		private static int Agent(string name)
-		{
-			MembercompanyDT member = new MembercompanyDT();
-			member.username = Unique.Name("zj");
-			member.regdate = DateTime.Now;
-			member.type = 2;
-			member.state = 1;
-			MembercompanyBN members = new MembercompanyBN(null);
-			members.Add(member);
-			members.Dispose();
-			int sid = Convert.ToInt32(Db.Row("select sid from membercompany where username='" + member.username + "'")["sid"]);
-			CompanyfdcDT company = new CompanyfdcDT();
-			company.name = name;
-			company.address = "香港路1号";
-			company.tel = "5550200";
-			company.param2 = sid.ToString();
-			CompanyfdcBN companies = new CompanyfdcBN(null);
-			companies.Add(company);
-			companies.Dispose();
-			return sid;
-		}
-
 		private static string Sell(string name, string zone, double price, double area, string memtype, int memsid, DateTime regdate)
 		{
 			HousesellDT house = new HousesellDT();
@@ -85,7 +62,7 @@ namespace DravoLia.Tests
 		{
 			string name = Unique.Name("出售");
 			string company = Unique.Name("安居");
-			int agent = Agent(company);
+			int agent = PortalTests.Company(2, company);
 			string near = Sell(name + "东", "城东区", 45, 75, "中介", agent, DateTime.Now);
 			string far = Sell(name + "西", "城西区", 45, 75, "个人", 0, DateTime.Now);
 
@@ -97,7 +74,7 @@ namespace DravoLia.Tests
 			b.Get("/twohouseshow/selldetail.aspx?sid=" + near);
 			Assert.Contains(name + "东", b.Html);
 			Assert.Contains("45.00 万元", b.Html);
-			Assert.Contains("<a href=\"/twohouseshow/indexz.aspx?sid=" + agent + "\">" + company + "</a>", b.Html);
+			Assert.Contains("<a href=\"/twohouseshow/indexz.aspx?sid=" + agent + "\">" + company + "公司</a>", b.Html);
 			Assert.DoesNotContain("indexz.aspx?sid=0", b.Get("/twohouseshow/selldetail.aspx?sid=" + far));
 		}
 
@@ -125,7 +102,7 @@ namespace DravoLia.Tests
 		{
 			string name = Unique.Name("出租");
 			string company = Unique.Name("安家");
-			int agent = Agent(company);
+			int agent = PortalTests.Company(2, company);
 			string cheap = Lend(name + "甲", "城南区", 900, "中介", agent);
 			string dear = Lend(name + "乙", "城南区", 3000, "中介", agent);
 
@@ -135,7 +112,7 @@ namespace DravoLia.Tests
 
 			html = new Browser().Get("/lendshow/lenddetail.aspx?sid=" + cheap);
 			Assert.Contains("900 元/月", html);
-			Assert.Contains("<a href=\"/twohouseshow/indexz.aspx?sid=" + agent + "\">" + company + "</a>", html);
+			Assert.Contains("<a href=\"/twohouseshow/indexz.aspx?sid=" + agent + "\">" + company + "公司</a>", html);
 		}
 
 		[Fact]
@@ -207,15 +184,15 @@ namespace DravoLia.Tests
 		public void AnAgentsSiteListsTheAgentsAndSearchesItsOwnListings()
 		{
 			string company = Unique.Name("置业");
-			int agent = Agent(company);
+			int agent = PortalTests.Company(2, company);
 			string small = Sell(Unique.Name("小户"), "城东区", 45, 75, "中介", agent, DateTime.Now);
 			string large = Sell(Unique.Name("大宅"), "城西区", 150, 180, "中介", agent, DateTime.Now);
 			string lend = Lend(Unique.Name("租"), "城南区", 900, "中介", agent);
 
 			Browser b = new Browser();
 			b.Get("/twohouseshow/indexz.aspx?sid=" + agent);
-			Assert.Contains("香港路1号", b.Html);
-			Assert.Contains("indexz.aspx?sid=" + agent + "\">" + company + "</a>", b.Html);
+			Assert.Contains("香港路8号", b.Html);
+			Assert.Contains("indexz.aspx?sid=" + agent + "\">" + company + "公司</a>", b.Html);
 			Assert.Contains("selldetail.aspx?sid=" + small + "\"", b.Html);
 			Assert.Contains("lenddetail.aspx?sid=" + lend + "\"", b.Html);
 

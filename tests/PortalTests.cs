@@ -17,7 +17,7 @@ namespace DravoLia.Tests
 	public class PortalTests
 	{
 		/// <summary>An opened company of the type, with the profile its public pages show.</summary>
-		private static int Company(int type, string name)
+		public static int Company(int type, string name)
 		{
 			MembercompanyDT member = new MembercompanyDT();
 			member.username = name;
@@ -302,9 +302,7 @@ namespace DravoLia.Tests
 			lawrefer.Add(question);
 			lawrefer.Dispose();
 			Browser admin = AdminTests.Admin("admin", "admin");
-			foreach (string button in new string[] {"bnindex", "bnnews", "bnloupan", "bnZhiye", "bnGongjj", "bnCompany", "bnZhuang", "bnLaw",
-				"bnSell", "bnBuy", "bnGuide1", "bnLend", "bnHire", "bnHezu", "bnGuide2", "bnLawl"})
-				AdminContentTests.Build(admin, button);
+			AdminContentTests.BuildAll(admin);
 			Browser b = new Browser();
 			b.Charset = Encoding.GetEncoding("gb2312");
 			List<string> seen = new List<string>();
