@@ -58,15 +58,7 @@ namespace DravoLia.Tests
 				string name = Unique.Name("m");
 				int company;
 				Browser b = Company(name, offices[i, 1], out company);
-				HousesysmessageDT message = new HousesysmessageDT();
-				message.title = "致" + name;
-				message.content = "<b>您好</b>";
-				message.senddate = DateTime.Now;
-				message.member = name;
-				HousesysmessageBN bn = new HousesysmessageBN(null);
-				bn.Add(message);
-				bn.Dispose();
-				string sid = Db.Row("select sid from housesysmessage where member='" + name + "'")["sid"].ToString();
+				string sid = PersonTests.Message(name);
 
 				string dashboard = "/" + offices[i, 0] + "/" + offices[i, 2];
 				b.Get(dashboard);

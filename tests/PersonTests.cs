@@ -63,12 +63,9 @@ namespace DravoLia.Tests
 			return all;
 		}
 
-		[Fact]
-		public void DashboardShowsTheMembersSystemMessages()
+		/// <summary>A system message to the member, as the site admin sends it; gives its sid.</summary>
+		public static string Message(string name)
 		{
-			string name = Unique.Name("m");
-			int member;
-			Browser b = Person(name, out member);
 			HousesysmessageDT message = new HousesysmessageDT();
 			message.title = "致" + name;
 			message.content = "<b>您好</b>";
@@ -77,7 +74,16 @@ namespace DravoLia.Tests
 			HousesysmessageBN bn = new HousesysmessageBN(null);
 			bn.Add(message);
 			bn.Dispose();
-			string sid = Db.Row("select sid from housesysmessage where member='" + name + "'")["sid"].ToString();
+			return Db.Row("select sid from housesysmessage where member='" + name + "'")["sid"].ToString();
+		}
+
+		[Fact]
+		public void DashboardShowsTheMembersSystemMessages()
+		{
+			string name = Unique.Name("m");
+			int member;
+			Browser b = Person(name, out member);
+			string sid = Message(name);
 
 			Assert.Contains("infoopen.aspx?sid=" + sid + "\">致" + name, b.Get("/twohouse/index.aspx"));
 			Assert.Contains("<b>您好</b>", b.Get("/twohouse/infoopen.aspx?sid=" + sid));

@@ -68,6 +68,21 @@ namespace DravoLia.Tests
 			return sid;
 		}
 
+		/// <summary>A visitor's question that the firm has answered, which the legal pages list.</summary>
+		private static void Answered(string title)
+		{
+			LawreferDT question = new LawreferDT();
+			question.title = title;
+			question.content = "房子漏水怎么办";
+			question.reply = "找物业";
+			question.username = "网友";
+			question.askdate = question.replydate = DateTime.Now;
+			question.param1 = "1";
+			LawreferBN refer = new LawreferBN(null);
+			refer.Add(question);
+			refer.Dispose();
+		}
+
 		[Fact]
 		public void NewsListsShowTheirTypesOpenTheArticlesAndTheSearchNarrowsThem()
 		{
@@ -239,15 +254,7 @@ namespace DravoLia.Tests
 			bn.Add(man);
 			bn.Dispose();
 			string title = Unique.Name("问题");
-			LawreferDT question = new LawreferDT();
-			question.title = title;
-			question.content = "房子漏水怎么办";
-			question.reply = "找物业";
-			question.askdate = question.replydate = DateTime.Now;
-			question.param1 = "1";
-			LawreferBN refer = new LawreferBN(null);
-			refer.Add(question);
-			refer.Dispose();
+			Answered(title);
 			LawcompanyDT firm = new LawcompanyBN(null).Get(1);
 
 			Browser b = new Browser();
@@ -293,14 +300,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void TheBuiltHomeAndSectionPagesLinkToWorkingPagesAndShowPicturesThatExist()
 		{
-			LawreferDT question = new LawreferDT();
-			question.title = Unique.Name("答");
-			question.username = "网友";
-			question.askdate = question.replydate = DateTime.Now;
-			question.param1 = "1";
-			LawreferBN lawrefer = new LawreferBN(null);
-			lawrefer.Add(question);
-			lawrefer.Dispose();
+			Answered(Unique.Name("答"));
 			Browser admin = AdminTests.Admin("admin", "admin");
 			AdminContentTests.BuildAll(admin);
 			Browser b = new Browser();
