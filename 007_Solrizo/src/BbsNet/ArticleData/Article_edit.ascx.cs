@@ -216,7 +216,7 @@ namespace BbsNet.ArticleData
 						Random ObjRandom = new Random();
 						double dblValue = ObjRandom.NextDouble() * 10000000000000;
 						string strTemp = dblValue.ToString();
-						strHz = strHz+strTemp.Substring(0,strTemp.LastIndexOf(".")) + fileExtention;
+						strHz = strHz+(long)dblValue + fileExtention;
 						
 						//建立日期目录//
 						string strTempYear=Convert.ToDateTime(System.DateTime.Now).ToString("yyyy");

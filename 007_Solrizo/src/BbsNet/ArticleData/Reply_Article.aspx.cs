@@ -143,7 +143,7 @@ namespace BbsNet.ArticleData
 						MM=MM.Replace(":","");     //去掉":"
 						Random intR = new Random();
 						double intValue = intR.NextDouble()*10000000000000; 
-						MM=MM+intValue.ToString().Substring(0,intValue.ToString().LastIndexOf("."))+fileExtension;
+						MM=MM+(long)intValue+fileExtension;
 						string yeardd = Convert.ToDateTime(System.DateTime.Now).ToString("yyyy");
 						string monthdd = Convert.ToDateTime(System.DateTime.Now).ToString("MM");
 						string FilePath = Server.MapPath("UploadFile/" + yeardd + "-" + monthdd + "/");

@@ -166,7 +166,7 @@ namespace BbsNet.ArticleData
 						newname= newname.Replace(":","");
 						Random f=new Random();
 						double ee=f.NextDouble()*10000000000000;			
-						newname=newname+ee.ToString().Substring(0,ee.ToString().LastIndexOf("."))+Extension;			
+						newname=newname+(long)ee+Extension;			
 					
 						//文件目录			
 						string uploadnow_date= System.Convert.ToDateTime(System.DateTime.Now).ToString("yyyy");

@@ -97,7 +97,7 @@ namespace BbsNet.manage.AdminImage
 				MyRand = new Random();
 				double myRnd;
 				myRnd = MyRand.NextDouble() * Math.Pow(10,13);   
-				newname = newname + myRnd.ToString().Substring(0,myRnd.ToString().LastIndexOf("."))+extension;
+				newname = newname + (long)myRnd+extension;
 				System.IO.File.Delete(Server.MapPath("../../JianImages/"+imagefile+"/"+filename+""));
 				string filepath=Server.MapPath("../../JianImages/"+imagefile+"/");
 				filepath+=newname;
