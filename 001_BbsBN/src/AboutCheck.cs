@@ -15,11 +15,21 @@ namespace BbsBN
 			if (adminjA!="admin" && adminpowerA!="2")
 			{
 				int channel=adminchannelA.IndexOf(chanellidA);
+				while(channel>=0 && !IsWholeId(adminchannelA,channel,chanellidA.Length))
+				{
+					channel=channel+1<adminchannelA.Length ? adminchannelA.IndexOf(chanellidA,channel+1) : -1;
+				}
 				if(channel<0)
 				{
 					HttpContext.Current.Response.Redirect("index.aspx");
 				}
 			}
+		}
+
+		private static bool IsWholeId(string list,int start,int length)
+		{
+			int end=start+length;
+			return (start==0 || !char.IsLetterOrDigit(list[start-1])) && (end>=list.Length || !char.IsLetterOrDigit(list[end]));
 		}
 	}
 }
