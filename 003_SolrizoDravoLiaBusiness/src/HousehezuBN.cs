@@ -251,7 +251,7 @@ namespace Solrizo.DravoLia.Business
         /// <param name="regdate">发布日期</param>
           public void Queryregdate(DateTime regdate)
           {
-          		this.Filter ="regdate= " + regdate;
+          		this.Filter ="regdate= '" + regdate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
            }
         /// <summary>
         /// 查询--按发布状态
