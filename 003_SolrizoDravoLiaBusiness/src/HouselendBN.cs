@@ -117,7 +117,7 @@ namespace Solrizo.DravoLia.Business
 		public void Queryfitment(string fitment) {
 			if (fitment != null && fitment.Trim() != "") { Filter = "fitment like '%" + StringUtils.ToSQL(fitment) + "%'"; }
 		}
-		public void Queryregdate(DateTime regdate){ Filter = "regdate= " + regdate; }
+		public void Queryregdate(DateTime regdate){ Filter = "regdate= '" + regdate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'"; }
 		public void Queryvaliddate(int validdate){ Filter = "validdate= " + validdate; }
 		public void Querybeizhu(string beizhu) {
 			if (beizhu != null && beizhu.Trim() != "") { Filter = "beizhu like '%" + StringUtils.ToSQL(beizhu) + "%'"; }
