@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Web.UI;
 using Solrizo.DravoLia.Structure;
 using Solrizo.DravoLia.DB;
@@ -124,7 +125,7 @@ namespace Solrizo.DravoLia.Business
 		public void Queryfitment(string fitment) {
 			if (fitment != null && fitment.Trim() != "") { Filter = "fitment like '%" + StringUtils.ToSQL(fitment) + "%'"; }
 		}
-		public void Queryregdate(DateTime regdate){ Filter = "regdate= " + regdate; }
+		public void Queryregdate(DateTime regdate){ Filter = "regdate= '" + regdate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'"; }
 		public void Queryvaliddate(int validdate){ Filter = "validdate= " + validdate; }
 		public void Querybeizhu(string beizhu) {
 			if (beizhu != null && beizhu.Trim() != "") { Filter = "beizhu like '%" + StringUtils.ToSQL(beizhu) + "%'"; }
