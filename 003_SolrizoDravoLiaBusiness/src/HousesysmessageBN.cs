@@ -62,7 +62,7 @@ namespace Solrizo.DravoLia.Business
 		public void Querycontent(string content) {
 			if (content != null && content.Trim() != "") { Filter = "content like '%" + StringUtils.ToSQL(content) + "%'"; }
 		}
-		public void Querysenddate(DateTime senddate){ Filter = "senddate= " + senddate; }
+		public void Querysenddate(DateTime senddate){ Filter = "senddate= '" + senddate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'"; }
 		public void Querymember(string member) {
 			if (member != null && member.Trim() != "") { Filter = "member like '%" + StringUtils.ToSQL(member) + "%'"; }
 		}
