@@ -216,7 +216,7 @@ namespace Solrizo.DravoLia.Business
         /// </summary> 
         public void Queryregdate(System.DateTime regdate)
         {
-            this.Filter = "regdate= " + regdate;
+            this.Filter = "regdate= '" + regdate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         /// <summary>
