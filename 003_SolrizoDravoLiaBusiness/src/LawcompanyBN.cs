@@ -263,7 +263,7 @@ namespace Solrizo.DravoLia.Business
         /// </summary> 
         public void Queryregdate(System.DateTime regdate)
         {
-            this.Filter = "regdate= " + regdate;
+            this.Filter = "regdate= '" + regdate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         /// <summary>
