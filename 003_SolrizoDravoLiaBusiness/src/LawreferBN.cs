@@ -174,7 +174,7 @@ namespace Solrizo.DravoLia.Business
         /// </summary> 
         public void Queryaskdate(System.DateTime askdate)
         {
-            this.Filter = "askdate= " + askdate;
+            this.Filter = "askdate= '" + askdate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace Solrizo.DravoLia.Business
         /// </summary> 
         public void Queryreplydate(System.DateTime replydate)
         {
-            this.Filter = "replydate= " + replydate;
+            this.Filter = "replydate= '" + replydate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         /// <summary>
