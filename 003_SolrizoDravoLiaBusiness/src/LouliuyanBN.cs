@@ -195,7 +195,7 @@ namespace Solrizo.DravoLia.Business
         /// </summary> 
         public void Querywtime(System.DateTime wtime)
         {
-            this.Filter = "wtime= " + wtime;
+            this.Filter = "wtime= '" + wtime.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         /// <summary>
