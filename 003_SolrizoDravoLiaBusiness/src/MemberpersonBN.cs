@@ -224,7 +224,7 @@ namespace Solrizo.DravoLia.Business
 	    /// <param name="regdate">注册日期.</param >
 	    public void Queryregdate(DateTime regdate)
 	    {
-	    	base.Filter="regdate= "+regdate;
+	    	base.Filter="regdate= '"+regdate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)+"'";
 	    }
 
 	    /// <summary>
