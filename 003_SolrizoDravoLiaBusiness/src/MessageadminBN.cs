@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -167,12 +168,12 @@ namespace Solrizo.DravoLia.Business
 				base.Filter = "memname like '%" + StringUtils.ToSQL(memname) + "%'";
 		}
 		/// <summary>
-		/// The DateTime is turned into text by string concatenation, so the filter follows the
-		/// DateTime string format.
+		/// The DateTime is written as quoted text in the yyyy-MM-dd HH:mm:ss form, independent of
+		/// the current culture.
 		/// </summary>
 		public void Querymesdate(System.DateTime mesdate)
 		{
-			base.Filter = "mesdate= "+mesdate;
+			base.Filter = "mesdate= '" + mesdate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
 		}
 		public void Queryparam1(string param1)
 		{
