@@ -183,8 +183,8 @@ namespace Solrizo.DravoLia.Business
 		}
 		public void Querypubdate(System.DateTime pubdate)
 		{
-			// The date goes into the filter through DateTime string concatenation.
-			base.Filter = "pubdate= "+pubdate;
+			// The date goes into the filter as quoted yyyy-MM-dd HH:mm:ss text, independent of the current culture.
+			base.Filter = "pubdate= '" + pubdate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 		/// <summary>
 		/// Integer flags are appended as digits, for example istop 1 gives "istop= 1".
