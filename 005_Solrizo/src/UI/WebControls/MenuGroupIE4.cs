@@ -412,9 +412,9 @@ namespace Solrizo.UI.WebControls
 			if(this.ImageDown != null)
 			{
 				mdDown = mdDown + "this.src='" + this.ImageDown + "';";
-				// Mouse-up restores the over image, because the pointer is still on the image when
-				// the button is released.
-				mdUp = mdUp + "this.src='" + this.ImageOver + "';";
+				// Mouse-up restores the over image (or the plain image when there is none), because
+				// the pointer is still on the image when the button is released.
+				mdUp = mdUp + "this.src='" + (this.ImageOver != null ? this.ImageOver : this.Image) + "';";
 			}
 			if(this.CssClassDown != null)
 				mdDown = mdDown + "this.className='" + this.CssClassDown + "';";
