@@ -441,7 +441,7 @@ namespace Solrizo.UI.WebControls
 		[
 			Category("Expand/Collapse"),
 			Description("Whether to hide HTML <select> elements on group expand."),
-			DefaultValue(false),
+			DefaultValue(true),
 			Browsable(true)
 		]
 		public bool HideSelectElements
