@@ -79,7 +79,19 @@ namespace Solrizo.Utils
 							strNextCode=string.Format(sMask,dataView.Count+1);
 					}
 					else
-						strNextCode=string.Format(sMask,i+1);	
+					{
+						for(int j=0;j<i;j++)
+						{
+							if(j+1<Convert.ToInt32(dataView[j].Row[colStr].ToString()))
+							{
+								strNextCode=string.Format(sMask,j+1);
+								i=j+1;
+							}
+						}
+
+						if(strNextCode==null)
+							strNextCode=string.Format(sMask,i+1);	
+					}
 				}
 			else
 				strNextCode=string.Format(sMask,1);
