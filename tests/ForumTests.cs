@@ -177,9 +177,10 @@ namespace DravoLia.Tests
 			Assert.EndsWith("/bbsnet/error.aspx?errorid=1", other.Url);
 
 			b.Get("/bbsnet/edit.aspx?id=2&aid=" + aid);
-			b.Submit("Add_Article1$Content", "改过的内容", "Add_Article1$Button1", "保 存");
+			b.Submit("Add_Article1$title", "改过的<标题>", "Add_Article1$Content", "改过的内容", "Add_Article1$Button1", "保 存");
 			Assert.Contains("修改成功", b.Html);
 			Assert.Equal("改过的内容", Db.Row("select ArticleContent from bbsarticle where ArticleId=" + aid)["ArticleContent"]);
+			Assert.Contains("改过的&lt;标题&gt;", b.Get("/bbsnet/topicshow.aspx?id=2&aid=" + aid));
 		}
 
 		[Fact]

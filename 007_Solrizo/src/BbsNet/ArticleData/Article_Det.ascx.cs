@@ -62,7 +62,7 @@ namespace BbsNet.ArticleData
 			aid=Convert.ToInt32(Request.QueryString["aid"]);
 			id=Convert.ToInt32(Request.QueryString["id"]);
 			ds=ArticleDetail.ArticleDet("bbsarticle",aid);			
-			title.Text=ArticleUbb.StrDecode(ds.Tables["bbsarticle"].Rows[0][0].ToString());
+			title.Text=HttpUtility.HtmlEncode(ArticleUbb.StrDecode(ds.Tables["bbsarticle"].Rows[0][0].ToString()));
 			content.Text=ArticleUbb.UbbReplace(ds.Tables["bbsarticle"].Rows[0][1].ToString());
 			author.Text=ds.Tables["bbsarticle"].Rows[0][2].ToString();
 			date.Text=ds.Tables["bbsarticle"].Rows[0][5].ToString();
