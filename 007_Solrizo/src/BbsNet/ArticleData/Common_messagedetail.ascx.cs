@@ -33,7 +33,7 @@ namespace BbsNet.ArticleData {
 				if(dsUs.Tables["bbsmessage"].Rows[0][2].ToString()!=Request.Cookies["jusername"].Value.ToString()) {
 					Response.Redirect("error.aspx?errorid=4");
 				}
-				title.Text=dsUs.Tables["bbsmessage"].Rows[0][3].ToString();
+				title.Text=Server.HtmlEncode(dsUs.Tables["bbsmessage"].Rows[0][3].ToString());
 				content.Text=ArticleUbb.UbbReplace(dsUs.Tables["bbsmessage"].Rows[0][4].ToString());
 				name.Text=dsUs.Tables["bbsmessage"].Rows[0][1].ToString();			
 				sendate.Text=dsUs.Tables["bbsmessage"].Rows[0][6].ToString();
