@@ -345,6 +345,9 @@ namespace DravoLia.Tests
 			string second = Db.Row("select AboutFile from News_List where NewsId=" + id)["AboutFile"].ToString();
 			Assert.False(File.Exists(dir + first));
 			Assert.Equal(2, File.ReadAllBytes(dir + second).Length);
+			b.Get("/bbsnet/manage/AdminImage/admin_news_fileedit.aspx?id=" + id + "&aboutype=1");
+			b.SubmitFile("myFile", "", new byte[0], "Upload", "上 传");
+			Assert.True(File.Exists(dir + second));
 
 			b.Get("/bbsnet/manage/AdminImage/admin_news_filedel.aspx?id=" + id + "&aboutype=1&filename=" + second);
 			b.Submit("Button1", "确定删除");

@@ -84,10 +84,17 @@ namespace BbsNet.manage.AdminImage
 
 		private void Upload_ServerClick(object sender, System.EventArgs e)
 		{
-			if (myFile.PostedFile!=null)
+			if (myFile.PostedFile!=null && myFile.PostedFile.ContentLength>0)
 			{
 				string pathfileName=myFile.PostedFile.FileName;     //获取远程文件路径 
 				string extension=System.IO.Path.GetExtension(pathfileName).ToString();
+				string checkext=extension.ToLower().TrimEnd(' ','.');
+				string[] blockedext={".aspx",".asp",".asa",".ashx",".asmx",".axd",".cer",".cdx",".soap",".rem",".svc",".shtml",".shtm",".stm",".php",".jsp"};
+				if(Array.IndexOf(blockedext,checkext)>=0)
+				{
+					LabelError.Text="<font color=red>不允许上传该类型的文件</font>";
+					return;
+				}
 				DateTime datetime = System.DateTime.Now;
 				newname = datetime.ToString();
 				newname = newname.Replace(" ","");
@@ -98,10 +105,10 @@ namespace BbsNet.manage.AdminImage
 				double myRnd;
 				myRnd = MyRand.NextDouble() * Math.Pow(10,13);   
 				newname = newname + (long)myRnd+extension;
-				System.IO.File.Delete(Server.MapPath("../../JianImages/"+imagefile+"/"+filename+""));
 				string filepath=Server.MapPath("../../JianImages/"+imagefile+"/");
 				filepath+=newname;
 				myFile.PostedFile.SaveAs(filepath);
+				System.IO.File.Delete(Server.MapPath("../../JianImages/"+imagefile+"/"+filename+""));
 				LabelError.Text="<a href=admin_news_file.aspx?id="+imageid+"&aboutype="+aboutype+"><font color=red>文件编辑成功，请返回..</font></a>";
 				int exit;
 				exit=recordup.NewsListFile(imageid,tablename,tablefield,newname);
