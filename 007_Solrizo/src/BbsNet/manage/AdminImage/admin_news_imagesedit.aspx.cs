@@ -87,17 +87,17 @@ namespace BbsNet.manage.AdminImage
 			{	//取得文件名
 				string myfilename=myFile.PostedFile.FileName;
 				string myfileextension=System.IO.Path.GetExtension(myfilename).ToString();
-				if (myfileextension==".jpg")
+				if (String.Compare(myfileextension,".jpg",true)==0)
 				{				
 					string strpic=Server.MapPath("../../JianImages/" + imagefile + "/") + id + "_" + order + ".jpg";
 
 					//with full path  上传文件
 					myFile.PostedFile.SaveAs(strpic);
-					LabelError.Text = "<a href=admin_news_images.aspx?id=" + id +"&aboutype=" + aboutype + "><font color=red>图片上传成功，请返回..</font></a>";
+					LabelError.Text = "<a href=admin_news_images.aspx?id=" + id +"&aboutype=" + HttpUtility.UrlEncode(aboutype) + "><font color=red>图片上传成功，请返回..</font></a>";
 
 				}
 				else
-					LabelError.Text = "<font color=red>上传失败，上传支持格式：JPG" + "<a href=admin_news_imagesedit.aspx?id=" + id + "&order=" + order +"&aboutype=" + aboutype + ">" + "<font color=red>重新上传..</font></a></font>";
+					LabelError.Text = "<font color=red>上传失败，上传支持格式：JPG" + "<a href=admin_news_imagesedit.aspx?id=" + id + "&order=" + order +"&aboutype=" + HttpUtility.UrlEncode(aboutype) + ">" + "<font color=red>重新上传..</font></a></font>";
 			}
 		}
 	}
