@@ -89,7 +89,7 @@ namespace BbsNet.manage.AdminImage
 			{	//取得文件名
 				string myfilename=myFile.PostedFile.FileName;
 				string myfileextension=System.IO.Path.GetExtension(myfilename).ToString();
-				if (myfileextension==".jpg")
+				if (String.Compare(myfileextension,".jpg",true)==0)
 				{	
 					string strpic=Server.MapPath("../../JianImages/" + imagefile + "/") + imageid + "_" + (picnum + 1) +".jpg";
 
