@@ -50,20 +50,20 @@ namespace BbsNet.manage
             DataSet aset = new DataSet();
             aset = recordlist.UserListDet(Convert.ToInt32(Request.QueryString["id"]), "bbsuser");
             userid.Text = aset.Tables["bbsuser"].Rows[0][0].ToString();
-            username.Text = aset.Tables["bbsuser"].Rows[0][1].ToString();
-            password.Text = aset.Tables["bbsuser"].Rows[0]["UserPassword"].ToString();
-            male.Text = aset.Tables["bbsuser"].Rows[0][3].ToString();
-            email.Text = aset.Tables["bbsuser"].Rows[0][4].ToString();
-            oicq.Text = aset.Tables["bbsuser"].Rows[0][5].ToString();
-            homepage.Text = aset.Tables["bbsuser"].Rows[0][6].ToString();
+            username.Text = Server.HtmlEncode(aset.Tables["bbsuser"].Rows[0][1].ToString());
+            password.Text = Server.HtmlEncode(aset.Tables["bbsuser"].Rows[0]["UserPassword"].ToString());
+            male.Text = Server.HtmlEncode(aset.Tables["bbsuser"].Rows[0][3].ToString());
+            email.Text = Server.HtmlEncode(aset.Tables["bbsuser"].Rows[0][4].ToString());
+            oicq.Text = Server.HtmlEncode(aset.Tables["bbsuser"].Rows[0][5].ToString());
+            homepage.Text = Server.HtmlEncode(aset.Tables["bbsuser"].Rows[0][6].ToString());
             IMG1.Src = "../" + aset.Tables["bbsuser"].Rows[0]["UserImages"].ToString();
-            sign.Text = aset.Tables["bbsuser"].Rows[0][7].ToString();
+            sign.Text = Server.HtmlEncode(aset.Tables["bbsuser"].Rows[0][7].ToString());
             post.Text = aset.Tables["bbsuser"].Rows[0][9].ToString();
             level.Text = GetPower(aset.Tables["bbsuser"].Rows[0][10].ToString());
             iflock.Text = GetLock(aset.Tables["bbsuser"].Rows[0][11].ToString());
             regdate.Text = aset.Tables["bbsuser"].Rows[0][12].ToString();
-            question.Text = aset.Tables["bbsuser"].Rows[0]["UserAsk"].ToString();
-            answer.Text = aset.Tables["bbsuser"].Rows[0]["UserQuestion"].ToString();
+            question.Text = Server.HtmlEncode(aset.Tables["bbsuser"].Rows[0]["UserAsk"].ToString());
+            answer.Text = Server.HtmlEncode(aset.Tables["bbsuser"].Rows[0]["UserQuestion"].ToString());
         }
         public string GetPower(string power)
         {
