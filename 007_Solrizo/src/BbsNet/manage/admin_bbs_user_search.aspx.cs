@@ -19,7 +19,10 @@ namespace BbsNet.manage
             AboutCheck acheck = new AboutCheck("D10", Convert.ToString(Session["admincheck"]), Convert.ToString(Session["adminj"]), Convert.ToString(Session["adminchannel"]), Convert.ToString(Session["adminpower"]), Session.SessionID.ToString());
             DataSet aset = new DataSet();
             aset = recordlist.UserListSearch(Request.QueryString["name"].ToString(), "bbsuser");
-            Response.Redirect("admin_bbs_user_det.aspx?id=" + aset.Tables["bbsuser"].Rows[0][0].ToString());
+            if (aset.Tables["bbsuser"].Rows.Count > 0)
+                Response.Redirect("admin_bbs_user_det.aspx?id=" + aset.Tables["bbsuser"].Rows[0][0].ToString());
+            else
+                Response.Write("没有找到该用户");
         }
 
         #region Web 窗体设计器生成的代码
