@@ -81,6 +81,7 @@ namespace Solrizo.DravoLia.Web.adviser
 				if (valu.TrimStart(' ').StartsWith("and"))
 					valu=valu.Substring(4);
 				txFilter.Text=valu;
+				ViewState["filter"]=valu;
 
 				ParamValue=UnPack();
 				txtParamstr.Text=PackPart(ParamValue);
@@ -126,9 +127,9 @@ namespace Solrizo.DravoLia.Web.adviser
 			DataTable dt=new DataTable();
 			if (typesid.Text!="")
                 newsbn.Querytypeid(Convert.ToInt32(typesid.Text));
-			if (txFilter.Text.Trim()!="")
+			if (Convert.ToString(ViewState["filter"]).Trim()!="")
 			{
-				newsbn.Filter=txFilter.Text;
+				newsbn.Filter=Convert.ToString(ViewState["filter"]);
 				dt=newsbn.GetList();
 			}
 			else
