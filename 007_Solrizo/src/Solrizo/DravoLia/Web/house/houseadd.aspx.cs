@@ -158,6 +158,7 @@ namespace Solrizo.DravoLia.Web.house
 		private void bnLogo_Click(object sender, System.EventArgs e)
 		{
 			string filename=UploadImg(upLogo,1);
+			if(filename=="") return;
 			LoupanBN loupanbn=new LoupanBN(this.Page);
 			LoupanDT loupandt=loupanbn.Get(Convert.ToInt32(Convert.ToString(Session["NewLoupan.ID"])));
 			loupandt.logopic=BaseConfManager.GetImagePath()+"/"+filename;
