@@ -78,8 +78,11 @@ namespace Solrizo.DravoLia.Web.houseshow
                 Solrizo.DravoLia.Structure.LoupanDT loupandt = new LoupanDT();
 
                 loupandt = loupan.Get(Convert.ToInt32(sid));
-                loupandt.clicknum += 1;
-                loupan.Edit(loupandt);
+                if (loupandt != null)
+                {
+                    loupandt.clicknum += 1;
+                    loupan.Edit(loupandt);
+                }
             }
 
             if (Request["sid"] != null)
@@ -245,7 +248,7 @@ namespace Solrizo.DravoLia.Web.houseshow
         private void ImageButton1_Click(object sender, System.Web.UI.ImageClickEventArgs e)
         {
 
-            Response.Write("<script>window.open('housescore.aspx?sid=" + this.Hidden1.Value + "');</script>");
+            Response.Write("<script>window.open('housescore.aspx?sid=" + Convert.ToInt32(this.Hidden1.Value).ToString() + "');</script>");
         }
 
         private void bnLiuyan_ServerClick(object sender, System.EventArgs e)
@@ -268,13 +271,13 @@ namespace Solrizo.DravoLia.Web.houseshow
         private void LinkButton1_Click(object sender, System.EventArgs e)
         {
 
-            Response.Write("<script>window.open('liuyanlist.aspx?sid=" + this.Hidden1.Value + "');</script>");
+            Response.Write("<script>window.open('liuyanlist.aspx?sid=" + Convert.ToInt32(this.Hidden1.Value).ToString() + "');</script>");
         }
 
         private void LinkButton2_Click(object sender, System.EventArgs e)
         {
 
-            Response.Write("<script>window.open('housescore.aspx?sid=" + this.Hidden1.Value + "');</script>");
+            Response.Write("<script>window.open('housescore.aspx?sid=" + Convert.ToInt32(this.Hidden1.Value).ToString() + "');</script>");
         }
     }
 }
