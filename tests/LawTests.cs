@@ -139,6 +139,11 @@ namespace DravoLia.Tests
 			b.Submit("txname", "张律师", "txcontent", "只改简介", "pic1old", Value(b, "pic1old"), "pic1new", Value(b, "pic1new"),
 				"pic2old", Value(b, "pic2old"), "pic2new", Value(b, "pic2new"), "bnSubmit", "提 交");
 			Assert.Equal(photo, Db.Row("select param1 from lawyer where sid=" + sid)["param1"]);
+			// the upload button with no file chosen keeps the photo
+			b.SubmitFile("File1", "", new byte[0], "bnUpload", "上传照片", "pic1old", Value(b, "pic1old"), "pic1new", Value(b, "pic1new"),
+				"pic2old", Value(b, "pic2old"), "pic2new", Value(b, "pic2new"));
+			Assert.Equal(photo, Value(b, "pic1new"));
+			Assert.Equal("GIF89a-photo", new Browser().Get("/upimage/" + photo));
 		}
 
 		[Fact]

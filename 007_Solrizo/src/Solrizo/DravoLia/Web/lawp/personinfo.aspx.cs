@@ -112,7 +112,7 @@ namespace Solrizo.DravoLia.Web.lawp
 			{
 				string fileExtension = "";
 				int point=upload.PostedFile.FileName.LastIndexOf (".");
-				fileExtension = upload.PostedFile.FileName.Substring(point+1);
+				fileExtension = upload.PostedFile.FileName.Substring(point+1).ToLower();
 
 				string newName ="";
 				if (fileExtension!="jpg" && fileExtension!="gif") 
@@ -135,14 +135,22 @@ namespace Solrizo.DravoLia.Web.lawp
 
 		private void bnUpload_Click(object sender, System.EventArgs e)
 		{
-			this.DelImg(this.pic1old);
-			this.pic1new.Text=this.UploadImg(File1);
+			string newName=this.UploadImg(File1);
+			if(newName!="")
+			{
+				this.DelImg(this.pic1old);
+				this.pic1new.Text=newName;
+			}
 		}
 
 		private void bnUpload2_Click(object sender, System.EventArgs e)
 		{
-			this.DelImg(this.pic2old);
-			this.pic2new.Text=this.UploadImg(File2);
+			string newName=this.UploadImg(File2);
+			if(newName!="")
+			{
+				this.DelImg(this.pic2old);
+				this.pic2new.Text=newName;
+			}
 		}
 
 
