@@ -295,6 +295,8 @@ namespace DravoLia.Tests
 			row = Db.Row("select * from lawrefer where title='" + title + "静态'");
 			Assert.Equal("张三", row["username"]);
 			Assert.Equal("0", row["param1"].ToString());
+			b.Post("/lawshow/refer.aspx", "txtitle", title + "<续>", "txcontent", "押金不退", "txman", "张三", "txlink", "5550100");
+			Assert.Contains(title + "&lt;续&gt;", new Browser().Get("/lawshow/detail.aspx?sid=" + Db.Row("select sid from lawrefer where title='" + title + "<续>'")["sid"]));
 		}
 
 		[Fact]

@@ -32,11 +32,11 @@ namespace Solrizo.DravoLia.Web.lawshow
 				int sid=Convert.ToInt32(Request["sid"]);
 				LawreferBN bn=new LawreferBN(this);
                 LawreferDT dt=bn.Get(sid);
-				title=dt.title;
+				title=HttpUtility.HtmlEncode(dt.title);
 				content=StringUtils.ToHtml(dt.content);
 				askdate=dt.askdate.ToString();
-				username=dt.username;
-				userlink =dt.userlink ;
+				username=HttpUtility.HtmlEncode(dt.username);
+				userlink =HttpUtility.HtmlEncode(dt.userlink) ;
 				reply=StringUtils.ToHtml(dt.reply);
 				string linktext="";
 				NewsBN nbn=new NewsBN(this);
