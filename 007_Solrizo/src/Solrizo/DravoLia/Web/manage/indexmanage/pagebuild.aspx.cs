@@ -1292,7 +1292,7 @@ namespace Solrizo.DravoLia.Web.manage.indexmanage
 			   filename=filename.Replace('\\','/');
 			   if(title.Length>30) title=title.Substring(0,30);
 			   sb.Append("document.write('<TR>')\r\n");
-			   sb.Append("document.write('<TD height=22>·<a href=../"+filename+" target=_blank class=word4>"+title+"</a>&nbsp;("+date+")</TD>')\r\n");
+			   sb.Append("document.write('<TD height=22>·<a href=../"+filename+" target=_blank class=word4>"+ScriptText(title)+"</a>&nbsp;("+date+")</TD>')\r\n");
 			   sb.Append("document.write('</tr>')\r\n");
 			}
 			ss=sb.ToString();
@@ -1322,7 +1322,7 @@ namespace Solrizo.DravoLia.Web.manage.indexmanage
 				filename=filename.Replace('\\','/');
 				if(title.Length>30) title=title.Substring(0,30);
 				sb.Append("document.write('<TR>')\r\n");
-				sb.Append("document.write('<TD height=22>·<a href=../"+filename+" target=_blank class=word4>"+title+"</a>&nbsp;("+date+")</TD>')\r\n");
+				sb.Append("document.write('<TD height=22>·<a href=../"+filename+" target=_blank class=word4>"+ScriptText(title)+"</a>&nbsp;("+date+")</TD>')\r\n");
 				sb.Append("document.write('</tr>')\r\n");
 			}
 			ss=sb.ToString();
@@ -1352,7 +1352,7 @@ namespace Solrizo.DravoLia.Web.manage.indexmanage
 				filename=filename.Replace('\\','/');
 				if(title.Length>30) title=title.Substring(0,30);
 				sb.Append("document.write('<TR>')\r\n");
-				sb.Append("document.write('<TD height=22>·<a href=../"+filename+" target=_blank class=word4>"+title+"</a>&nbsp;("+date+")</TD>')\r\n");
+				sb.Append("document.write('<TD height=22>·<a href=../"+filename+" target=_blank class=word4>"+ScriptText(title)+"</a>&nbsp;("+date+")</TD>')\r\n");
 				sb.Append("document.write('</tr>')\r\n");
 			}
 			ss=sb.ToString();
