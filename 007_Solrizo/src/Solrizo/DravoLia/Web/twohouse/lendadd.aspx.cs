@@ -66,6 +66,7 @@ namespace Solrizo.DravoLia.Web.twohouse
 			if(dtcount>=sysgerennum)
 			{
 				Response.Write("<script>alert('个人会员最多只能发布"+sysgerennum.ToString()+"条二手房出租信息!');window.location='lendlist.aspx';</script>");			     					     
+				Response.End();
 				return;
 			}
 
