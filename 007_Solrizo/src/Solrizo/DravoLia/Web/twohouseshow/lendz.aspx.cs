@@ -124,14 +124,19 @@ namespace Solrizo.DravoLia.Web.twohouseshow
         {
             HouselendBN housesbll=new HouselendBN(this.Page);
             DataTable dt=new DataTable();
-            if(Hidden2.Value=="")
+            string strwhere=Session["houselend"]==null?"":Session["houselend"].ToString();
+            int curmemsid;
+            int.TryParse(Hidden1.Value,out curmemsid);
+            if (!strwhere.EndsWith(" memsid="+curmemsid+" and memtype='中介'",StringComparison.Ordinal))
+                strwhere="";
+            if(strwhere=="")
             {                
                 housesbll.Querymemsid(Convert.ToInt32(Hidden1.Value));
                 housesbll.Querymemtype("中介");
                 dt=housesbll.GetList();
             }
             else
-                dt=housesbll.GetList(Hidden2.Value);
+                dt=housesbll.GetList(strwhere);
             CommonBasePage.SetPage(DataGridTable1,dt);
             //页码（游标位置）
             base.AddValue("pageno",Convert.ToString(DataGridTable1.CurrentPageIndex+1));
