@@ -203,6 +203,10 @@ namespace DravoLia.Tests
 			b.Submit("dlzone", "城东区", "bnQuery", "搜 索");
 			Assert.Contains("selldetail.aspx?sid=" + small + "\"", b.Html);
 			Assert.DoesNotContain("selldetail.aspx?sid=" + large + "\"", b.Html);
+			// another agent's page lists that agent's houses, not this search's
+			int second = PortalTests.Company(2, Unique.Name("置业"));
+			string theirs = Sell(Unique.Name("他家"), "城东区", 60, 80, "中介", second, DateTime.Now);
+			Assert.Contains("selldetail.aspx?sid=" + theirs + "\"", b.Get("/twohouseshow/sellz.aspx?sid=" + second));
 
 			b.Get("/twohouseshow/indexz.aspx?sid=" + agent);
 			b.Submit("dlprice2", "sellprice>500 and sellprice<=1000", "bnQuery2", "搜 索");

@@ -141,6 +141,10 @@ namespace Solrizo.DravoLia.Web.twohouseshow
 			string condition="";
 			if (Session["housesell"]!=null)
 				condition=Session["housesell"].ToString();
+			int curmemsid;
+			int.TryParse(Hidden1.Value,out curmemsid);
+			if (!condition.EndsWith(" memsid="+curmemsid+" and memtype='中介'",StringComparison.Ordinal))
+				condition="";
 			if (condition=="")
 			{
 				bn.Querymemsid(Convert.ToInt32(Hidden1.Value));
