@@ -63,6 +63,13 @@ namespace BbsNet.manage.AdminImage
 		{
 			if (myFile.PostedFile!=null)
 			{
+				string checkext=System.IO.Path.GetExtension(myFile.PostedFile.FileName).ToLower().TrimEnd(' ','.');
+				string[] blockedext={".aspx",".asp",".asa",".ashx",".asmx",".axd",".cer",".cdx",".soap",".rem",".svc",".shtml",".shtm",".stm",".php",".jsp"};
+				if(Array.IndexOf(blockedext,checkext)>=0)
+				{
+					LabelError.Text="<font color=red>不允许上传该类型的文件</font>";
+					return;
+				}
 				string newname=DateTime.Now.ToString("yyyyMMddHHmmss")+new Random().Next(100000)+System.IO.Path.GetExtension(myFile.PostedFile.FileName);
 				myFile.PostedFile.SaveAs(Server.MapPath("../../JianImages/"+imagefile+"/")+newname);
 				if(recordup.NewsListFile(imageid,tablename,tablefield,newname)==1)
