@@ -131,7 +131,7 @@ namespace Solrizo.DravoLia.Web.house
 			{
 				string FilePath="";
 				int iPos = upload.PostedFile.FileName.LastIndexOf(".");
-				FilePath = upload.PostedFile.FileName.Substring(iPos+1);
+				FilePath = upload.PostedFile.FileName.Substring(iPos+1).ToLower();
 				string NewFileName = "";
 				if (FilePath != "jpg" && FilePath != "gif" ) Response.Write("<script language=javascript>alert('请选择jpg或gif文件!');</script>");
 				else if (FilePath == "jpg" || FilePath == "gif"  ) 

@@ -197,7 +197,7 @@ namespace Solrizo.DravoLia.Web.house
                 string type = "";
                 int typeIndex = upload.PostedFile.FileName.LastIndexOf(".");
 
-                type = upload.PostedFile.FileName.Substring(typeIndex + 1);
+                type = upload.PostedFile.FileName.Substring(typeIndex + 1).ToLower();
 
                 string typename = "";
                 if (type != "jpg" && type != "gif")

@@ -66,7 +66,7 @@ namespace Solrizo.DravoLia.Web.zhuang
 			{
 				string ext="";
 				int index=upload.PostedFile.FileName.LastIndexOf(".");
-				ext=upload.PostedFile.FileName.Substring(index+1);
+				ext=upload.PostedFile.FileName.Substring(index+1).ToLower();
 				if(ext!="jpg"&&ext!="gif")
 				{
 					Response.Write("<script language=javascript>alert('请选择jpg或gif文件!');</script>");					

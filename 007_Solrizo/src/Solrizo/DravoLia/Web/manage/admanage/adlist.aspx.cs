@@ -99,7 +99,7 @@ namespace Solrizo.DravoLia.Web.manage.admanage
 				string filend="";
 
 				int i=upload.PostedFile.FileName.LastIndexOf(".");
-				filend=upload.PostedFile.FileName.Substring(i+1);
+				filend=upload.PostedFile.FileName.Substring(i+1).ToLower();
 		
 				string Path="";   
 				if(this.RadioButtonList1.SelectedValue.Equals("1"))

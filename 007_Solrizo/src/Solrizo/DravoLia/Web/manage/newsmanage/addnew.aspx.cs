@@ -247,7 +247,7 @@ namespace Solrizo.DravoLia.Web.manage.newsmanage
 
 				int index = upload.PostedFile.FileName.LastIndexOf(".");
 
-				suffix = upload.PostedFile.FileName.Substring(index+1);
+				suffix = upload.PostedFile.FileName.Substring(index+1).ToLower();
 				string FName = "";
 				if (suffix!="jpg" && suffix!="gif")//文件类型
 				{

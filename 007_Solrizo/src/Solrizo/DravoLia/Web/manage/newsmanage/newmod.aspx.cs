@@ -230,7 +230,7 @@ namespace Solrizo.DravoLia.Web.manage.newsmanage
 			{
 				string typename="";//定义文件格式
 				int begin=upload.PostedFile.FileName.LastIndexOf(".");
-				typename=upload.PostedFile.FileName.Substring(begin+1);
+				typename=upload.PostedFile.FileName.Substring(begin+1).ToLower();
 				string finename="";
 				if(typename!="jpg" && typename!="gif")
 					Response.Write("<script language=javascript>alert('图片格式不对!');</script>");
