@@ -166,6 +166,7 @@ namespace DravoLia.Tests
 			Browser b = Person(Unique.Name("k"), out member);
 			Person(Unique.Name("k"), out other);
 			int cap = Convert.ToInt32(Db.Row("select gerennum from systeminfo where sid=1")["gerennum"]);
+			b.Get("/twohouse/buyadd.aspx");
 			HousebuyBN bn = new HousebuyBN(null);
 			for (int i = 0; i < cap; i++)
 			{
@@ -183,6 +184,10 @@ namespace DravoLia.Tests
 			others.regdate = DateTime.Now;
 			bn.Add(others);
 			bn.Dispose();
+			// the form opened below the cap adds nothing once the cap is reached
+			b.Submit(With("txname", "超出上限", "dlchan", "商品房", "txyear", "2000", "txprice", "40", "txprice2", "60", "txarea", "70", "txarea2", "90"));
+			Assert.Contains("个人会员最多只能发布" + cap + "条二手房求购信息", b.Html);
+			Assert.Null(Db.Row("select sid from housebuy where memsid=" + member + " and housename='超出上限'"));
 
 			Assert.Contains("个人会员最多只能发布" + cap + "条二手房求购信息", b.Get("/twohouse/buyadd.aspx"));
 			Assert.Contains("上限0", b.Get("/twohouse/buylist.aspx"));

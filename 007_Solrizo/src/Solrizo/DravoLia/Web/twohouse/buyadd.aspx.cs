@@ -59,6 +59,7 @@ namespace Solrizo.DravoLia.Web.twohouse
 			if (num >= gerennum)
 			{
 				Response.Write("<script>alert('个人会员最多只能发布" + gerennum.ToString() + "条二手房求购信息!');window.location='buylist.aspx';</script>");
+				Response.End();
 				return;
 			}
 

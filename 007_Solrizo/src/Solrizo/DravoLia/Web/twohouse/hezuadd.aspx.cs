@@ -46,6 +46,7 @@ namespace Solrizo.DravoLia.Web.twohouse
 			if (num >= gerennum)
 			{
 				Response.Write("<script>alert('个人会员最多只能发布" + gerennum.ToString() + "条二手房合租信息!');window.location='hezulist.aspx';</script>");
+				Response.End();
 				return;
 			}
 		}

@@ -47,6 +47,7 @@ namespace Solrizo.DravoLia.Web.twohouse
 			if(maxo>=max)
 			{
 				Response.Write("<script>alert('个人会员最多只能发布"+max.ToString()+"条二手房求租信息!');window.location='hirelist.aspx';</script>");
+				Response.End();
 			}
 			else
 			{

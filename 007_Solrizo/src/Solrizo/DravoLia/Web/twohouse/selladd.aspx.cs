@@ -58,7 +58,10 @@ namespace Solrizo.DravoLia.Web.twohouse
             DataTable dt = sellBN.GetList();          
             int total = dt.Rows.Count;
             if(total >= gerennum)
+            {
                 Response.Write("<script>alert('个人会员最多只能发布" + gerennum + "条二手房出售信息!');window.location='selllist.aspx';</script>");
+                Response.End();
+            }
 			else if (!Page.IsPostBack)
 			   getInfo();
 		}
