@@ -215,7 +215,6 @@ namespace BbsNet.ArticleData
 						strHz = strHz.Replace(":","");
 						Random ObjRandom = new Random();
 						double dblValue = ObjRandom.NextDouble() * 10000000000000;
-						string strTemp = dblValue.ToString();
 						strHz = strHz+(long)dblValue + fileExtention;
 						
 						//建立日期目录//
