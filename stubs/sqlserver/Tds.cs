@@ -9,14 +9,14 @@ using System.Text;
 
 namespace SqlServerStandIn
 {
-	// Column kinds the stand-in sends (TDS.md "Type tokens").
+	// Column kinds the stand-in sends.
 	enum CT { Int1, Int2, Int4, Int8, Bit, F4, F8, Money, Decimal, DateTime, NVarChar, NVarMax, VarBin, VarBinMax }
 
 	class Column
 	{
 		public string Name = "";
 		public CT Type;
-		public bool Fixed;       // NOT NULL and a fixed-length type exists: fNullable = 0 (TDS.md pitfall 1)
+		public bool Fixed;       // NOT NULL and a fixed-length type exists: fNullable = 0
 		public byte Prec = 18, Scale;
 	}
 
