@@ -8,7 +8,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 top=$(pwd)
 run=${RUN_DIR:-$top/.run}
-web=$top/007_Solrizo/src/Solrizo/DravoLia/Web
+web=$top/Solrizo.DravoLia.Web/src/Solrizo/DravoLia/Web
 WEB_PORT=8080 SQL_PORT=14330 FCGI_PORT=9000 SMTP_PORT=2525
 
 stop() {
@@ -34,7 +34,7 @@ start() {
 	dotnet build -v q -nologo DravoLia.slnx
 	mkdir -p "$run"
 	# the forum admin's image and attachment folders (manage/AdminImage saves into them; runtime data, not in git)
-	mkdir -p 007_Solrizo/src/BbsNet/JianImages/{BBSMainType,AboutNews,ProdClass,ProdList,NewsClass,AboutNewsFile,ProdListFile,WinpopFile}
+	mkdir -p Solrizo.DravoLia.Web/src/BbsNet/JianImages/{BBSMainType,AboutNews,ProdClass,ProdList,NewsClass,AboutNewsFile,ProdListFile,WinpopFile}
 	rm -f "$run/dravolia.db"*
 	dotnet stubs/sqlserver/bin/Debug/sqlserver.dll $SQL_PORT "$run/dravolia.db" db/schema.sql db/seed.sql \
 		> "$run/sqlserver.log" 2>&1 & echo $! > "$run/sqlserver.pid"

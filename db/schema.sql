@@ -1,10 +1,10 @@
 -- DravoLia portal + BbsNet forum: database schema (Microsoft SQL Server T-SQL).
--- Column order follows the DT classes (006_SolrizoDravoLiaStructure) and the forum SQL (001_BbsBN);
+-- Column order follows the DT classes (Solrizo.DravoLia.Structure) and the forum SQL (BbsBN);
 -- some code reads columns by position, so do not reorder. One statement per batch, batches end at GO.
 -- Numbers and dates that the code reads with Convert.ToInt32/ToDouble/ToDateTime are NOT NULL with a default;
 -- no bit columns (the code tests flags with .ToString()=="0").
 
--- ===== portal tables (004_SolrizoDravoLiaDB) =====
+-- ===== portal tables (Solrizo.DravoLia.DB) =====
 
 create table admanage (
 	sid int identity(1,1) primary key,
@@ -528,7 +528,7 @@ create table zone (
 )
 GO
 
--- ===== forum tables (001_BbsBN, 002_BbsDB) =====
+-- ===== forum tables (BbsBN, BbsDB) =====
 -- Columns the forum INSERTs leave out but later read, increment or compare carry NOT NULL defaults.
 
 create table bbsforum (

@@ -18,7 +18,7 @@ namespace DravoLia.Tests
 		/// <summary>A file under the web root, by the site's path (news\...\x.html or /advertise/x.gif).</summary>
 		private static string WebFile(string path)
 		{
-			return Path.Combine(AdminTests.Top(), "007_Solrizo/src/Solrizo/DravoLia/Web/" + path.Replace('\\', '/').TrimStart('/'));
+			return Path.Combine(AdminTests.Top(), "Solrizo.DravoLia.Web/src/Solrizo/DravoLia/Web/" + path.Replace('\\', '/').TrimStart('/'));
 		}
 
 		/// <summary>A page that the admin built or published; the code writes them in gb2312.</summary>

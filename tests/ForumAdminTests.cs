@@ -272,7 +272,7 @@ namespace DravoLia.Tests
 			u.SubmitFile("Add_Article1$myFile", "n.txt", Encoding.ASCII.GetBytes("hello"), "Add_Article1$Upload", "上传");
 			DataRow row = Db.Row("select * from bbsupfile where UpfileUsername='" + name + "'");
 			string id = row["UpfileId"].ToString();
-			string path = Path.Combine(ForumTests.Root(), "007_Solrizo/src/BbsNet/UploadFile/" + row["UpfileFilename"]);
+			string path = Path.Combine(ForumTests.Root(), "Solrizo.DravoLia.Web/src/BbsNet/UploadFile/" + row["UpfileFilename"]);
 
 			Browser b = Admin();
 			Assert.Contains("admin_bbs_file_detail.aspx?id=" + id, b.Get("/bbsnet/manage/admin_bbs_file.aspx"));
@@ -299,7 +299,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void TheAdminUploadsReplacesAndDeletesABoardIcon()
 		{
-			string dir = Path.Combine(ForumTests.Root(), "007_Solrizo/src/BbsNet/JianImages/BBSMainType/");
+			string dir = Path.Combine(ForumTests.Root(), "Solrizo.DravoLia.Web/src/BbsNet/JianImages/BBSMainType/");
 			Run("insert into bbsforum (MainTitle, MainContent, parent) values ('icon', 'icon', 1)");
 			string id = Db.Row("select max(MainId) as id from bbsforum")["id"].ToString();
 			Browser b = new Browser();
@@ -326,7 +326,7 @@ namespace DravoLia.Tests
 		[Fact]
 		public void TheFilePagesAttachReplaceAndDeleteTheFileOfANewsRecord()
 		{
-			string dir = Path.Combine(ForumTests.Root(), "007_Solrizo/src/BbsNet/JianImages/AboutNewsFile/");
+			string dir = Path.Combine(ForumTests.Root(), "Solrizo.DravoLia.Web/src/BbsNet/JianImages/AboutNewsFile/");
 			string title = Unique.Name("n");
 			Run("insert into News_List (NewsTitle) values ('" + title + "')");
 			string id = Db.Row("select NewsId from News_List where NewsTitle='" + title + "'")["NewsId"].ToString();

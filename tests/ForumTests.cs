@@ -140,7 +140,7 @@ namespace DravoLia.Tests
 				"Add_Article1$title", "附件" + name, "Add_Article1$Content", "看图", "Add_Article1$Upload", "上传");
 			Assert.Contains("文件上传成功", b.Html);
 			string file = Db.Row("select UpfileFilename from bbsupfile where UpfileUsername='" + name + "'")["UpfileFilename"].ToString();
-			Assert.True(File.Exists(Path.Combine(Root(), "007_Solrizo/src/BbsNet/UploadFile/" + file)));
+			Assert.True(File.Exists(Path.Combine(Root(), "Solrizo.DravoLia.Web/src/BbsNet/UploadFile/" + file)));
 			Assert.Contains("[IMG]UploadFile/" + file + "[/IMG]", b.Html);
 
 			b.Submit("Add_Article1$Button1", "发 表");
@@ -267,7 +267,7 @@ namespace DravoLia.Tests
 			b.SubmitFile("Add_Article1$myFile", "note.txt", System.Text.Encoding.ASCII.GetBytes("hello"), "Add_Article1$Upload", "上传");
 			DataRow row = Db.Row("select * from bbsupfile where UpfileUsername='" + name + "'");
 			string id = row["UpfileId"].ToString();
-			string path = Path.Combine(Root(), "007_Solrizo/src/BbsNet/UploadFile/" + row["UpfileFilename"]);
+			string path = Path.Combine(Root(), "Solrizo.DravoLia.Web/src/BbsNet/UploadFile/" + row["UpfileFilename"]);
 
 			Assert.Contains("filedetail.aspx?id=" + id, b.Get("/bbsnet/userboard_uploadfile.aspx"));
 			b.Get("/bbsnet/filedetail.aspx?id=" + id);
