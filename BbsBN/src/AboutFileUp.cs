@@ -22,6 +22,15 @@ namespace BbsBN
 				parts[i]="["+parts[i].Replace("]","]]")+"]";
 			return string.Join(".",parts);
 		}
+		private static string[] serverExtensions={".aspx",".asp",".asa",".ashx",".asmx",".axd",".cer",".cdx",".soap",".rem",".svc",".shtml",".shtm",".stm",".php",".jsp"};
+		/// <summary>
+		/// 服务器会运行的文件类型：存进网站目录就能被执行，附件不许是这些
+		/// </summary>
+		public static bool IsServerScript(string fileName)
+		{
+			string ext=System.IO.Path.GetExtension(fileName).ToLower().TrimEnd(' ','.');
+			return Array.IndexOf(serverExtensions,ext)>=0;
+		}
 		public DataSet NewsListD(int NewsIdA,string tablename,string tablefield)
 		{
 			string strsql="Select "+SqlName(tablefield)+",JpgImages from "+SqlName(tablename)+"  where "+SqlName(tablefield)+"="+NewsIdA+" ";

@@ -88,9 +88,7 @@ namespace BbsNet.manage.AdminImage
 			{
 				string pathfileName=myFile.PostedFile.FileName;     //获取远程文件路径 
 				string extension=System.IO.Path.GetExtension(pathfileName).ToString();
-				string checkext=extension.ToLower().TrimEnd(' ','.');
-				string[] blockedext={".aspx",".asp",".asa",".ashx",".asmx",".axd",".cer",".cdx",".soap",".rem",".svc",".shtml",".shtm",".stm",".php",".jsp"};
-				if(Array.IndexOf(blockedext,checkext)>=0)
+				if(BbsBN.AboutFileUp.IsServerScript(pathfileName))
 				{
 					LabelError.Text="<font color=red>不允许上传该类型的文件</font>";
 					return;

@@ -63,9 +63,7 @@ namespace BbsNet.manage.AdminImage
 		{
 			if (myFile.PostedFile!=null)
 			{
-				string checkext=System.IO.Path.GetExtension(myFile.PostedFile.FileName).ToLower().TrimEnd(' ','.');
-				string[] blockedext={".aspx",".asp",".asa",".ashx",".asmx",".axd",".cer",".cdx",".soap",".rem",".svc",".shtml",".shtm",".stm",".php",".jsp"};
-				if(Array.IndexOf(blockedext,checkext)>=0)
+				if(BbsBN.AboutFileUp.IsServerScript(myFile.PostedFile.FileName))
 				{
 					LabelError.Text="<font color=red>不允许上传该类型的文件</font>";
 					return;
