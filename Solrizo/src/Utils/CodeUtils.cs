@@ -57,41 +57,24 @@ namespace Solrizo.Utils
 				else
 				{
 					int i = dataView.Count;
-					if(intParentCodeLen!=0)
+					for(int j=0;j<i;j++)
 					{
-						for(int j=0;j<i;j++)
+						string sTemp;
+						sTemp=dataView[j].Row[colStr].ToString();
+						sTemp=sTemp.Substring(intParentCodeLen,childLen);
+						// At the top and under a parent alike, the first sorted child whose number
+						// is above its 1-based position marks a gap. For example, "0101" and "0103"
+						// under "01" yield "0102", and "01" and "03" at the top yield "02". Setting
+						// i stops the loop. A segment that is not a number makes Convert.ToInt32 throw.
+						if(j+1<Convert.ToInt32(sTemp))
 						{
-							string sTemp;
-							sTemp=dataView[j].Row[colStr].ToString();
-							sTemp=sTemp.Substring(intParentCodeLen,childLen);
-							// Under a parent, the first sorted child whose number is above its
-							// 1-based position marks a gap. For example, "0101" and "0103" under
-							// "01" yield "0102". Setting i stops the loop. A segment that is not a
-							// number makes Convert.ToInt32 throw.
-							if(j+1<Convert.ToInt32(sTemp))
-							{
-								strNextCode=string.Format(sMask,j+1);
-								i=j+1;
-							}
-						};
-
-						if(strNextCode==null)
-							strNextCode=string.Format(sMask,dataView.Count+1);
-					}
-					else
-					{
-						for(int j=0;j<i;j++)
-						{
-							if(j+1<Convert.ToInt32(dataView[j].Row[colStr].ToString()))
-							{
-								strNextCode=string.Format(sMask,j+1);
-								i=j+1;
-							}
+							strNextCode=string.Format(sMask,j+1);
+							i=j+1;
 						}
+					};
 
-						if(strNextCode==null)
-							strNextCode=string.Format(sMask,i+1);	
-					}
+					if(strNextCode==null)
+						strNextCode=string.Format(sMask,dataView.Count+1);
 				}
 			else
 				strNextCode=string.Format(sMask,1);
