@@ -46,6 +46,9 @@ namespace DravoLia.Tests
 			Assert.Contains("修改成功", b.Html);
 			Assert.Equal("改过的", Db.Row("select * from " + table + " where sid=" + sid)[column]);
 
+			int other;
+			Person(Unique.Name("h"), out other).Get("/twohouse/" + kind + "del.aspx?sid=" + sid);
+			Assert.NotNull(Db.Row("select sid from " + table + " where sid=" + sid));
 			b.Get("/twohouse/" + kind + "del.aspx?sid=" + sid);
 			Assert.Contains("删除成功", b.Html);
 			Assert.Null(Db.Row("select * from " + table + " where sid=" + sid));
@@ -88,6 +91,8 @@ namespace DravoLia.Tests
 			Assert.Contains("infoopen.aspx?sid=" + sid + "\">致" + name, b.Get("/twohouse/index.aspx"));
 			Assert.Contains("<b>您好</b>", b.Get("/twohouse/infoopen.aspx?sid=" + sid));
 			Assert.DoesNotContain("致" + name, new Browser().Get("/twohouse/index.aspx"));
+			Assert.DoesNotContain("<b>您好</b>", Person(Unique.Name("m"), out member).Get("/twohouse/infoopen.aspx?sid=" + sid));
+			Assert.DoesNotContain("<b>您好</b>", new Browser().Get("/twohouse/infoopen.aspx?sid=" + sid));
 		}
 
 		[Fact]

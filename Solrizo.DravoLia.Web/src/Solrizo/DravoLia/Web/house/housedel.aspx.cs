@@ -44,6 +44,11 @@ namespace Solrizo.DravoLia.Web.house
 			if(Request["sid"]!=null)
 			{
                 int LoupanId = Convert.ToInt32(Request["sid"]);
+                if (new LoupanBN(this.Page).Get(LoupanId).companyid != Convert.ToInt32(Session["Company.ID"]))
+                {
+                    Response.Redirect("houselist.aspx");
+                    return;
+                }
               
                 LoupanimageBN modlist = new LoupanimageBN(this.Page);
                 modlist.Filter = " loupanid=" + LoupanId.ToString() + " ";

@@ -54,6 +54,11 @@ namespace Solrizo.DravoLia.Web.house
                         LoupanimageBN list = new LoupanimageBN(Page);
                         LoupanimageDT dt = list.Get(Convert.ToInt32(Request["sid"]));
                         int pid = dt.loupanid;
+                        if (new LoupanBN(Page).Get(pid).companyid != Convert.ToInt32(Session["Company.ID"]))
+                        {
+                            Response.Redirect("houselist.aspx", false);
+                            return;
+                        }
                         string fileurl = Server.MapPath(BaseConfManager.GetAppName() + "/" + BaseConfManager.GetImagePath() + "/" + dt.filename);
                         if (File.Exists(fileurl)) File.Delete(fileurl);
                         list.Delete(Convert.ToInt32(Request["sid"]));

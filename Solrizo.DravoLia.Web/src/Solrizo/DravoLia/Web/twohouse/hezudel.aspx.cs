@@ -20,6 +20,12 @@ namespace Solrizo.DravoLia.Web.twohouse
 			if (Request["sid"] != null)
 			{
 				HousehezuBN hBN = new HousehezuBN(this.Page);
+				Solrizo.DravoLia.Structure.HousehezuDT hDT = hBN.Get(Convert.ToInt32(Request["sid"]));
+				if (hDT.memsid != Convert.ToInt32(Session["Geren.ID"]) || hDT.memtype != "个人")
+				{
+					Response.Redirect("hezulist.aspx");
+					return;
+				}
 				hBN.Delete(Convert.ToInt32(Request["sid"]));
 
 				Response.Write("<script>alert('删除成功!');window.location='hezulist.aspx';</script>");

@@ -13,6 +13,12 @@ namespace Solrizo.DravoLia.Web.twohouse
 			if(Request["sid"]!=null)
 			{
 				Solrizo.DravoLia.Business.HousehireBN hHousehireBN=new Solrizo.DravoLia.Business.HousehireBN(this.Page);
+				Solrizo.DravoLia.Structure.HousehireDT hDT = hHousehireBN.Get(Convert.ToInt32(Request["sid"]));
+				if (hDT.memsid != Convert.ToInt32(Session["Geren.ID"]) || hDT.memtype != "个人")
+				{
+					Response.Redirect("hirelist.aspx");
+					return;
+				}
 				hHousehireBN.Delete(Convert.ToInt32(Request["sid"]));
                 Response.Write("<script>alert('删除成功!');window.location='hirelist.aspx';</script>");
 			}

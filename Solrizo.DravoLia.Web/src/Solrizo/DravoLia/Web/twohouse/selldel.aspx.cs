@@ -20,6 +20,12 @@ namespace Solrizo.DravoLia.Web.twohouse
 			if(Request["sid"]!=null)
 			{
 				HousesellBN houseBN=new HousesellBN(this.Page);
+				HousesellDT hDT = houseBN.Get(Convert.ToInt32(Request["sid"]));
+				if (hDT.memsid != Convert.ToInt32(Session["Geren.ID"]) || hDT.memtype != "个人")
+				{
+					Response.Redirect("selllist.aspx");
+					return;
+				}
 				houseBN.Delete(Convert.ToInt32(Request["sid"]));
 				Response.Write("<script>alert('删除成功!');window.location='selllist.aspx';</script>");
 			}		

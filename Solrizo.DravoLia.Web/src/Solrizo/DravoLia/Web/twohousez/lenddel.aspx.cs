@@ -18,6 +18,12 @@ namespace Solrizo.DravoLia.Web.twohousez
 			if(Request["sid"]!=null)
 			{
 				HouselendBN mbn=new HouselendBN(this.Page);
+				HouselendDT hDT = mbn.Get(Convert.ToInt32(Request["sid"]));
+				if (hDT.memsid != Convert.ToInt32(Session["Company.ID"]) || hDT.memtype != "中介")
+				{
+					Response.Redirect("lendlist.aspx");
+					return;
+				}
 				mbn.Delete(Convert.ToInt32(Request["sid"]));
 				Response.Write("<script>alert('删除成功!');window.location='lendlist.aspx';</script>");
 			}

@@ -17,6 +17,12 @@ namespace Solrizo.DravoLia.Web.twohousez
 			if(Request["sid"]!=null)
 			{
 				HousesellBN bn = new HousesellBN(this.Page);
+				Solrizo.DravoLia.Structure.HousesellDT hDT = bn.Get(System.Convert.ToInt32(Request["sid"]));
+				if (hDT.memsid != System.Convert.ToInt32(Session["Company.ID"]) || hDT.memtype != "中介")
+				{
+					Response.Redirect("selllist.aspx");
+					return;
+				}
 				bn.Delete(System.Convert.ToInt32(Request["sid"]));
 				Response.Write("<script>alert('删除成功!');window.location='selllist.aspx';</script>");
 			}

@@ -26,6 +26,11 @@ namespace Solrizo.DravoLia.Web.zhuang
 			if(Request["sid"]!=null)
 			{
 				int sid=Convert.ToInt32(Request["sid"]);
+				if(new JiazhuangBN(this.Page).Get(sid).companysid!=Convert.ToInt32(Session["Company.ID"]))
+				{
+					Response.Redirect("laylist.aspx");
+					return;
+				}
                 
 				JiazhuangpicBN zbn=new JiazhuangpicBN(this.Page);
 				zbn.Filter=" jiazhsid="+sid+" ";

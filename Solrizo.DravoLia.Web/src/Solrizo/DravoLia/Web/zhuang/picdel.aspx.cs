@@ -30,6 +30,11 @@ namespace Solrizo.DravoLia.Web.zhuang
 				JiazhuangpicBN zbn=new JiazhuangpicBN(this.Page);
 				JiazhuangpicDT zds=zbn.Get(Convert.ToInt32(Request["sid"]));
 				int zid=zds.jiazhsid;
+				if(new JiazhuangBN(this.Page).Get(zid).companysid!=Convert.ToInt32(Session["Company.ID"]))
+				{
+					Response.Redirect("laylist.aspx",false);
+					return;
+				}
 				string pic= Server.MapPath(BaseConfManager.GetAppName()+"/"+BaseConfManager.GetImagePath()+"/"+zds.name);
 				if(File.Exists(pic))
 					File.Delete(pic);  
