@@ -69,6 +69,8 @@ namespace DravoLia.Tests
 				{
 					Assert.Contains("infoopen.aspx?sid=" + sid + "\">致" + name, b.Html);
 					Assert.Contains("<b>您好</b>", b.Get("/" + offices[i, 0] + "/infoopen.aspx?sid=" + sid));
+					Assert.DoesNotContain("<b>您好</b>", Company(Unique.Name("m"), offices[i, 1], out company).Get("/" + offices[i, 0] + "/infoopen.aspx?sid=" + sid));
+					Assert.DoesNotContain("<b>您好</b>", new Browser().Get("/" + offices[i, 0] + "/infoopen.aspx?sid=" + sid));
 				}
 				Assert.DoesNotContain("致" + name, new Browser().Get(dashboard));
 			}
@@ -170,6 +172,9 @@ namespace DravoLia.Tests
 			Assert.Equal("改过的", row["housename"]);
 			Assert.Equal(66.0, Convert.ToDouble(row["sellprice"]));
 
+			int other;
+			Company(Unique.Name("z"), "2", out other).Get("/twohousez/" + kind + "del.aspx?sid=" + sid);
+			Assert.NotNull(Db.Row("select sid from " + table + " where sid=" + sid));
 			b.Get("/twohousez/" + kind + "del.aspx?sid=" + sid);
 			Assert.Contains("删除成功", b.Html);
 			Assert.Null(Db.Row("select * from " + table + " where sid=" + sid));
@@ -276,6 +281,12 @@ namespace DravoLia.Tests
 			DataRow picture = Db.Row("select * from loupanimage where loupanid=" + sid + " and typeid=3");
 			string other = Db.Row("select filename from loupanimage where loupanid=" + sid + " and typeid=2")["filename"].ToString();
 			Assert.Contains("imgdel.aspx?sid=" + picture["sid"], b.Get("/house/imgmanage.aspx?sid=" + sid));
+			int rival;
+			Browser developer = Company(Unique.Name("e"), "1", out rival);
+			developer.Get("/house/imgdel.aspx?sid=" + picture["sid"]);
+			developer.Get("/house/housedel.aspx?sid=" + sid);
+			Assert.NotNull(Db.Row("select sid from loupanimage where sid=" + picture["sid"]));
+			Assert.NotNull(Db.Row("select sid from loupan where sid=" + sid));
 			b.Get("/house/imgdel.aspx?sid=" + picture["sid"]);
 			Assert.Contains("删除成功", b.Html);
 			Assert.Null(Db.Row("select sid from loupanimage where sid=" + picture["sid"]));
@@ -307,6 +318,9 @@ namespace DravoLia.Tests
 			DataRow picture = Db.Row("select * from jiazhuangpic where jiazhsid=" + lay["sid"]);
 			Assert.Contains("/upimage/" + picture["name"], b.Html);
 			Assert.Equal(gif, Served(picture["name"].ToString()));
+			int other;
+			Company(Unique.Name("f"), "3", out other).Get("/zhuang/picdel.aspx?sid=" + picture["sid"]);
+			Assert.Equal(gif, Served(picture["name"].ToString()));
 			b.Get("/zhuang/picdel.aspx?sid=" + picture["sid"]);
 			Assert.Contains("删除成功", b.Html);
 			Assert.Null(Db.Row("select sid from jiazhuangpic where sid=" + picture["sid"]));
@@ -333,6 +347,9 @@ namespace DravoLia.Tests
 			b.Get("/zhuang/picmanage.aspx?sid=" + sid);
 			b.SubmitFile("upload", "d.gif", gif, "bnUp", "上 传");
 			string file = Db.Row("select name from jiazhuangpic where jiazhsid=" + sid)["name"].ToString();
+			int other;
+			Company(Unique.Name("g"), "3", out other).Get("/zhuang/laydel.aspx?sid=" + sid);
+			Assert.NotNull(Db.Row("select sid from jiazhuang where sid=" + sid));
 			b.Get("/zhuang/laydel.aspx?sid=" + sid);
 			Assert.Contains("删除成功", b.Html);
 			Assert.Null(Db.Row("select sid from jiazhuang where sid=" + sid));

@@ -5,7 +5,7 @@ namespace Solrizo.DravoLia.Web.twohouse
 	/// <summary>
 	/// infoopen 的摘要说明。
 	/// </summary>
-	public class infoopen : System.Web.UI.Page
+	public class infoopen : parentpage
 	{
 		public string title="";
 		public string content="";
@@ -16,6 +16,8 @@ namespace Solrizo.DravoLia.Web.twohouse
 			{
 				Solrizo.DravoLia.Business.HousesysmessageBN hHousesysmessageBN=new Solrizo.DravoLia.Business.HousesysmessageBN(this.Page);
 				Solrizo.DravoLia.Structure.HousesysmessageDT hHousesysmessageDT=hHousesysmessageBN.Get(Convert.ToInt32(Request["sid"]));
+				if(hHousesysmessageDT.isqun!=1 && hHousesysmessageDT.member!=new Solrizo.DravoLia.Business.MemberpersonBN(this.Page).Get(Convert.ToInt32(Session["Geren.ID"])).username)
+					return;
 				title=hHousesysmessageDT.title;
 				content=hHousesysmessageDT.content;
 			}

@@ -9,7 +9,7 @@ namespace Solrizo.DravoLia.Web.twohousez
 	/// <summary>
 	///		infoopen 的摘要说明。
 	/// </summary>
-	public class infoopen : System.Web.UI.Page
+	public class infoopen : parentpage
 	{
 		public string title="";
 		public string content="";
@@ -21,6 +21,8 @@ namespace Solrizo.DravoLia.Web.twohousez
 			{
 				HousesysmessageBN bn=new HousesysmessageBN(this.Page);
 				HousesysmessageDT mdt=bn.Get(Convert.ToInt32(Request["sid"]));
+				if(mdt.isqun!=1 && mdt.member!=new MembercompanyBN(this.Page).Get(Convert.ToInt32(Session["Company.ID"])).username)
+					return;
 				title=mdt.title;
 				content=mdt.content;
 			}

@@ -12,7 +12,7 @@ namespace Solrizo.DravoLia.Web.wuye
 	/// <summary>
 	///		infoopen 的摘要说明。
 	/// </summary>
-	public class infoopen : System.Web.UI.Page
+	public class infoopen : parentpage
 	{
 		public string title="";
 		public string content="";
@@ -23,6 +23,8 @@ namespace Solrizo.DravoLia.Web.wuye
 			{
 				HousesysmessageBN bn = new HousesysmessageBN(this);
 				HousesysmessageDT dt = bn.Get(Convert.ToInt32(Request["sid"]));
+				if (dt.isqun != 1 && dt.member != new MembercompanyBN(this).Get(Convert.ToInt32(Session["Company.ID"])).username)
+					return;
 				title = dt.title;
 				content = dt.content;
 			}

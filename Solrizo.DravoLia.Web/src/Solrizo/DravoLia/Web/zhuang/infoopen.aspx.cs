@@ -14,7 +14,7 @@ namespace Solrizo.DravoLia.Web.zhuang
 	/// <summary>
 	/// infoopen 的摘要说明。
 	/// </summary>
-	public class infoopen : System.Web.UI.Page
+	public class infoopen : parentpage
 	{
 		public string content="";
 		public string title="";
@@ -25,6 +25,8 @@ namespace Solrizo.DravoLia.Web.zhuang
 			{
 				HousesysmessageBN hbn = new HousesysmessageBN(this);
 				HousesysmessageDT hdt = hbn.Get(Convert.ToInt32(Request["sid"]));
+				if (hdt.isqun != 1 && hdt.member != new MembercompanyBN(this).Get(Convert.ToInt32(Session["Company.ID"])).username)
+					return;
 				title = hdt.title;
 				content = hdt.content;
 			}
