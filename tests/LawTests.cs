@@ -80,8 +80,12 @@ namespace DravoLia.Tests
 			Browser lawyer = Lawyer(name, out sid);
 			Assert.EndsWith("/lawp/mframe.aspx", lawyer.Url);
 			Assert.Contains("src=\"personinfo.aspx\"", lawyer.Html);
+			lawyer.Get("/house/info.aspx");
+			Assert.EndsWith("/house/nologin.aspx", lawyer.Url);
 
 			Browser b = Login("1", "law", "law");
+			b.Get("/house/info.aspx");
+			Assert.EndsWith("/house/nologin.aspx", b.Url);
 			Assert.Contains("lawyerdel.aspx?sid=" + sid + "\"", b.Get("/law/lawyerlist.aspx"));
 			Assert.Contains(name, b.Html);
 			b.Get("/law/lawyerdel.aspx?sid=" + sid);

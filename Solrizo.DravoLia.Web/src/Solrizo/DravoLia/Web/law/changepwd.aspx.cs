@@ -26,7 +26,7 @@ namespace Solrizo.DravoLia.Web.law
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			this.bnSubmit.Attributes.Add("onclick", "return CheckFeedback();");
-			this.Hidden1.Value=this.Session["Company.ID"].ToString();
+			this.Hidden1.Value=this.Session["Law.ID"].ToString();
 
 		}
 

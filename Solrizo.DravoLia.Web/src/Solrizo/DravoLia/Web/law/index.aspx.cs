@@ -61,7 +61,7 @@ namespace Solrizo.DravoLia.Web.law
 					CommonDialog.Show("用户名或者密码错误，请重新输入!");
 				else
 				{
-					this.Session["Company.ID"]="1";
+					this.Session["Law.ID"]="1";
 					Response.Redirect("mframe.aspx");
 				}
 				
@@ -76,7 +76,7 @@ namespace Solrizo.DravoLia.Web.law
 					CommonDialog.Show("用户名或者密码错误，请重新输入!");
 				else
 				{
-					this.Session["Company.ID"]=dt.Rows[0]["sid"].ToString();
+					this.Session["Lawyer.ID"]=dt.Rows[0]["sid"].ToString();
 					Response.Redirect("../lawp/mframe.aspx");
 				}
 			}

@@ -25,9 +25,9 @@ namespace Solrizo.DravoLia.Web.law
 
 		private void Page_Load(object sender, System.EventArgs e)
 		{
-			if(this.Session["Company.ID"]==null)
+			if(this.Session["Law.ID"]==null)
 				Response.Redirect("nologin.aspx");
-			this.Hidden1.Value=this.Session["Company.ID"].ToString();
+			this.Hidden1.Value=this.Session["Law.ID"].ToString();
 			if(!this.Page.IsPostBack)
 			{
 				this.ParamValue = this.UnPack();

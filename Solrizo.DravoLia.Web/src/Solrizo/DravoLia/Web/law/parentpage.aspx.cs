@@ -35,7 +35,7 @@ namespace Solrizo.DravoLia.Web.law
 		}
 		private void CheckLogin()
 		{
-			if(Session["Company.ID"]==null)
+			if(Session["Law.ID"]==null)
 				Response.Redirect("nologin.aspx");
 		}
 		

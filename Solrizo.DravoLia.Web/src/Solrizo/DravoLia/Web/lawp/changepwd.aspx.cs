@@ -26,7 +26,7 @@ namespace Solrizo.DravoLia.Web.lawp
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			this.bnSubmit.Attributes.Add("onclick", "return CheckFeedback();");
-			this.Hidden1.Value=this.Session["Company.ID"].ToString();
+			this.Hidden1.Value=this.Session["Lawyer.ID"].ToString();
 
 		}
 

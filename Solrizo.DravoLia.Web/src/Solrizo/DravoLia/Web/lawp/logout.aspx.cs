@@ -19,7 +19,7 @@ namespace Solrizo.DravoLia.Web.lawp
 	{
 		private void Page_Load(object sender, System.EventArgs e)
 		{
-			Session["Company.ID"]=null;
+			Session["Lawyer.ID"]=null;
 		}
 
 		#region Web 窗体设计器生成的代码

@@ -34,7 +34,7 @@ namespace Solrizo.DravoLia.Web.lawp
 		}
 		private void CheckLogin()
 		{
-			if(Session["Company.ID"]==null)
+			if(Session["Lawyer.ID"]==null)
 				Response.Redirect("nologin.aspx");
 		}
 		

@@ -35,7 +35,7 @@ namespace Solrizo.DravoLia.Web.lawp
 		private void Page_Load(object sender, System.EventArgs e)
 		{
 			this.bnSubmit.Attributes.Add("onclick", "return CheckFeedback();");
-			Hidden1.Value=Session["Company.ID"].ToString();
+			Hidden1.Value=Session["Lawyer.ID"].ToString();
 			if(!this.Page.IsPostBack)
 			{  
 				LawyerBN bn=new LawyerBN(this);

@@ -17,7 +17,7 @@ namespace Solrizo.DravoLia.Web.lawp
 	
 		private void Page_Load(object sender, System.EventArgs e)
 		{
-			if(Session["Company.ID"]==null)
+			if(Session["Lawyer.ID"]==null)
 				Response.Redirect("nologin.aspx");
 			else
 			{   

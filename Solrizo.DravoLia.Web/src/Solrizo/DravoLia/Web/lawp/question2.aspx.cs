@@ -17,7 +17,7 @@ namespace Solrizo.DravoLia.Web.lawp
 	
 		private void Page_Load(object sender, System.EventArgs e)
 		{
-			if(Session["Company.ID"]==null)
+			if(Session["Lawyer.ID"]==null)
 				Response.Redirect("nologin.aspx");
 			else
 			{   
@@ -66,7 +66,7 @@ namespace Solrizo.DravoLia.Web.lawp
 		{
 			LawreferBN bn = new LawreferBN(this);
 			bn.Queryparam1("1");
-			bn.Queryreplyuser(Session["Company.ID"].ToString());
+			bn.Queryreplyuser(Session["Lawyer.ID"].ToString());
 			DataTable dt= bn.GetList();
 			SetPage(dgdList,dt);
 			AddValue("pageno", Convert.ToString(dgdList.CurrentPageIndex + 1));

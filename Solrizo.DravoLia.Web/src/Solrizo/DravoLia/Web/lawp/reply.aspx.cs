@@ -56,7 +56,7 @@ namespace Solrizo.DravoLia.Web.lawp
 			LawreferDT dt=bn.Get(Convert.ToInt32(Hidden1.Value));
 			dt.reply=TEXTAREA1.Value;
 			dt.param1="1";
-			dt.replyuser=Session["Company.ID"].ToString();
+			dt.replyuser=Session["Lawyer.ID"].ToString();
 			bn.Edit(dt);
 			Response.Write("<script>alert('咨询信息回复成功!');</script>");
 		}
