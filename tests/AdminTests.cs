@@ -66,8 +66,12 @@ namespace DravoLia.Tests
 				Assert.Contains("href=\"/manage/" + page + "\" target=\"main\"", b.Html);
 
 			Assert.Contains("您已经安全退出", b.Get("/manage/logout.aspx"));
-			b.Get("/manage/menuleft.aspx");
-			Assert.EndsWith("/manage/nopermit.aspx", b.Url);
+			foreach (string page in new string[] {"menuleft.aspx", "admanage/adlist.aspx", "indexmanage/pagebuild.aspx", "indexmanage/pagelist.aspx",
+				"loumanage/loumod.aspx", "loumanage/zonelist.aspx", "loumanage/zoneadd.aspx", "newsmanage/typelist.aspx", "newsmanage/typeadd.aspx"})
+			{
+				b.Get("/manage/" + page);
+				Assert.EndsWith("/manage/nopermit.aspx", b.Url);
+			}
 		}
 
 		[Fact]

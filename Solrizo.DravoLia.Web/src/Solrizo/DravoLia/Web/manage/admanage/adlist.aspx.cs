@@ -18,7 +18,7 @@ namespace Solrizo.DravoLia.Web.manage.admanage
 	/// <summary>
 	/// adlist 的摘要说明。
 	/// </summary>
-	public class adlist : System.Web.UI.Page
+	public class adlist : BasePage
 	{
 		protected System.Web.UI.HtmlControls.HtmlInputFile File1;
 		protected System.Web.UI.WebControls.DropDownList dltype;

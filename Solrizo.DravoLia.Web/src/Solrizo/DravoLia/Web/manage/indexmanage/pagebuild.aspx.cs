@@ -17,7 +17,7 @@ namespace Solrizo.DravoLia.Web.manage.indexmanage
 	/// <summary>
 	///		pagebuild 的摘要说明。
 	/// </summary>
-	public class pagebuild : System.Web.UI.Page
+	public class pagebuild : BasePage
 	{
 		protected System.Web.UI.HtmlControls.HtmlInputButton bnindex;
 		protected System.Web.UI.HtmlControls.HtmlInputButton bnnews;

@@ -3,7 +3,7 @@ namespace Solrizo.DravoLia.Web.manage.loumanage{using System;using System.Drawin
 /// <summary>
 /// 编辑楼盘信息.
 /// </summary>
-public class loumod : System.Web.UI.Page
+public class loumod : BasePage
 {
 	protected System.Web.UI.WebControls.CheckBox cbcommend;
 	protected System.Web.UI.WebControls.CheckBox cblogo;

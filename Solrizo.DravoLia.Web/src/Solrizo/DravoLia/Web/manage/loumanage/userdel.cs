@@ -1,6 +1,6 @@
 namespace Solrizo.DravoLia.Web.manage.loumanage{using System;using System.Drawing;using System.Web;using System.Collections;using System.Web.UI;using System.Web.UI.WebControls;using System.Web.UI.HtmlControls;using System.Text;using Solrizo.Common;using System.Data.SqlClient;using Solrizo.DravoLia.BaseClass; using Solrizo.DravoLia.Business; using Solrizo.DravoLia.Structure; using System.IO;
 
-public class userdel : System.Web.UI.Page
+public class userdel : BasePage
 {
 
 

@@ -3,7 +3,7 @@ namespace Solrizo.DravoLia.Web.manage.loumanage{using System;using System.Data;u
 /// <summary>
 /// 区域信息录入.
 /// </summary>
-public class zoneadd:System.Web.UI.Page
+public class zoneadd:Solrizo.DravoLia.BaseClass.BasePage
 {
 	protected System.Web.UI.WebControls.Button Button1;
 	protected System.Web.UI.WebControls.TextBox txSid;

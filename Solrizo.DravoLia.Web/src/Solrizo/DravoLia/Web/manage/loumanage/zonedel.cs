@@ -6,7 +6,7 @@ using Solrizo.DravoLia.Structure;
 /// <summary>
 /// 区域信息删除.
 /// </summary>
-public class zonedel : System.Web.UI.Page
+public class zonedel : BasePage
 {
 	
 

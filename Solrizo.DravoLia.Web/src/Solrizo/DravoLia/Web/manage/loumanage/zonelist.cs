@@ -8,7 +8,7 @@ using Solrizo.Utils;// DataGridUtils
 /// <summary>
 /// 区域信息管理.
 /// </summary>
-public class zonelist : Solrizo.Common.CommonBasePage
+public class zonelist : Solrizo.DravoLia.BaseClass.BasePage
 {
 	protected System.Web.UI.WebControls.Button Button1;
 	protected System.Web.UI.WebControls.TextBox txtParamstr;

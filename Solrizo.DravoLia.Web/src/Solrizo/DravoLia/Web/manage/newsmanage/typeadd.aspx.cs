@@ -8,7 +8,7 @@ namespace Solrizo.DravoLia.Web.manage.newsmanage
     using System.Web.UI.HtmlControls;
     using Solrizo.Common;
 
-    public class typeadd : System.Web.UI.Page
+    public class typeadd : Solrizo.DravoLia.BaseClass.BasePage
     {
         protected System.Web.UI.WebControls.TextBox txName;
         protected System.Web.UI.WebControls.Button Button1;

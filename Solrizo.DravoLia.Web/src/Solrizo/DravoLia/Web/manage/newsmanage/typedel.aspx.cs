@@ -8,7 +8,7 @@ namespace Solrizo.DravoLia.Web.manage.newsmanage
     using System.Web.UI.HtmlControls;
     using Solrizo.Common;
 
-    public class typedel : System.Web.UI.Page
+    public class typedel : Solrizo.DravoLia.BaseClass.BasePage
     {
         private void Page_Load(object sender, System.EventArgs e)
         {

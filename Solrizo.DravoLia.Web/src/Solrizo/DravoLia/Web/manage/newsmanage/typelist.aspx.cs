@@ -10,7 +10,7 @@ namespace Solrizo.DravoLia.Web.manage.newsmanage
     using Solrizo.Common;
     using Solrizo.Utils;
 
-    public class typelist : Solrizo.Common.CommonBasePage
+    public class typelist : Solrizo.DravoLia.BaseClass.BasePage
     {
         protected System.Web.UI.WebControls.Button Button1;
     
