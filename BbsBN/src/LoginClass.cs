@@ -1,5 +1,7 @@
 using System.Data;
+using System.Text;
 using System.Web;
+using System.Web.Security;
 using BbsDB;
 
 namespace BbsBN
@@ -38,6 +40,15 @@ namespace BbsBN
 		{
 			string sql="Select Count(MessageId) from bbsmessage where MessageTaker='"+SqlText.Quote(MessageTakerA)+"' and MessageReadIf=0";
 			return this.ExecuteCount(sql);
+		}
+
+		/// <summary>
+		/// 登录 cookie 的签名：由 jusername、juserpower 的值和服务器的 machineKey 算出，登录时写入 jsign，
+		/// Global 在每个请求开始时核对，不符时这两个 cookie 不算数。
+		/// </summary>
+		public static string Sign(string username, string userpower)
+		{
+			return MachineKey.Encode(Encoding.UTF8.GetBytes(username+"\n"+userpower), MachineKeyProtection.Validation);
 		}
 	}
 }

@@ -3,7 +3,7 @@ namespace BbsNet
 	using System;
 
 	/// <summary>
-	/// 论坛用户退出：清除登录时写下的 jusername、juserpower cookie。
+	/// 论坛用户退出：清除登录时写下的 jusername、juserpower、jsign cookie。
 	/// </summary>
 	public class logout : System.Web.UI.Page
 	{
@@ -11,6 +11,7 @@ namespace BbsNet
 		{
 			Response.Cookies["jusername"].Expires=System.DateTime.Now.AddDays(-1);
 			Response.Cookies["juserpower"].Expires=System.DateTime.Now.AddDays(-1);
+			Response.Cookies["jsign"].Expires=System.DateTime.Now.AddDays(-1);
 		}
 
 		#region Web 窗体设计器生成的代码

@@ -6,8 +6,8 @@ using System.Web.SessionState;
 namespace localhost
 {
 	/// <summary>
-	/// Every lifecycle handler is empty, so this class adds no application, session or request
-	/// behaviour.
+	/// Application_BeginRequest drops the forum's login cookies (jusername, juserpower) when the
+	/// signature cookie jsign written at login does not match them; every other handler is empty.
 	/// </summary>
 	public class Global : System.Web.HttpApplication
 	{
@@ -34,6 +34,12 @@ namespace localhost
 
 		protected void Application_BeginRequest(Object sender, EventArgs e)
 		{
+			HttpCookie name=Request.Cookies["jusername"], power=Request.Cookies["juserpower"], sign=Request.Cookies["jsign"];
+			if(sign==null || sign.Value!=BbsBN.LoginClass.Sign(name==null ? null : name.Value, power==null ? null : power.Value))
+			{
+				Request.Cookies.Remove("jusername");
+				Request.Cookies.Remove("juserpower");
+			}
 
 		}
 

@@ -110,6 +110,8 @@ private void getInfo()
 						Response.Cookies["jusername"].Expires= System.DateTime.Now.AddDays(dat);
 						Response.Cookies["juserpower"].Value= userds.Tables["bbsuser"].Rows[0][2].ToString();
 						Response.Cookies["juserpower"].Expires= System.DateTime.Now.AddDays(dat);
+						Response.Cookies["jsign"].Value= BbsBN.LoginClass.Sign(Response.Cookies["jusername"].Value,Response.Cookies["juserpower"].Value);
+						Response.Cookies["jsign"].Expires= System.DateTime.Now.AddDays(dat);
 				}
 				else
 				{
@@ -118,6 +120,7 @@ private void getInfo()
 					userds=login.UsernameDet(username.Text.Trim(),"bbsuser");
 						Response.Cookies["jusername"].Value= userds.Tables["bbsuser"].Rows[0][1].ToString();
 						Response.Cookies["juserpower"].Value= userds.Tables["bbsuser"].Rows[0][2].ToString();
+						Response.Cookies["jsign"].Value= BbsBN.LoginClass.Sign(Response.Cookies["jusername"].Value,Response.Cookies["juserpower"].Value);
 				}
 				Response.Redirect("logintip.aspx");
 			}

@@ -92,6 +92,7 @@ namespace BbsNet.Include
 				}
 				catch{}
 				Response.Cookies["jusername"].Value= username.Text.Trim();
+				Response.Cookies["jsign"].Value= BbsBN.LoginClass.Sign(username.Text.Trim(),null);
 				Response.Write("<meta http-equiv='refresh' content='5;URL=index.aspx'>");
 			}
 			else
