@@ -173,8 +173,12 @@ namespace DravoLia.Tests
 			Assert.Equal(66.0, Convert.ToDouble(row["sellprice"]));
 
 			int other;
-			Company(Unique.Name("z"), "2", out other).Get("/twohousez/" + kind + "del.aspx?sid=" + sid);
-			Assert.NotNull(Db.Row("select sid from " + table + " where sid=" + sid));
+			Browser rival = Company(Unique.Name("z"), "2", out other);
+			rival.Get("/twohousez/" + kind + "mod.aspx?sid=" + sid);
+			changed[fields.Length + 1] = "别人改的";
+			rival.Submit(changed);
+			rival.Get("/twohousez/" + kind + "del.aspx?sid=" + sid);
+			Assert.Equal("改过的", Db.Row("select * from " + table + " where sid=" + sid)["housename"]);
 			b.Get("/twohousez/" + kind + "del.aspx?sid=" + sid);
 			Assert.Contains("删除成功", b.Html);
 			Assert.Null(Db.Row("select * from " + table + " where sid=" + sid));
@@ -283,6 +287,9 @@ namespace DravoLia.Tests
 			Assert.Contains("imgdel.aspx?sid=" + picture["sid"], b.Get("/house/imgmanage.aspx?sid=" + sid));
 			int rival;
 			Browser developer = Company(Unique.Name("e"), "1", out rival);
+			developer.Get("/house/housemod.aspx?sid=" + sid);
+			developer.Submit("txname", "别人改的", "bnSubmit", "提 交");
+			Assert.Equal("山景苑二期", Db.Row("select name from loupan where sid=" + sid)["name"]);
 			developer.Get("/house/imgdel.aspx?sid=" + picture["sid"]);
 			developer.Get("/house/housedel.aspx?sid=" + sid);
 			Assert.NotNull(Db.Row("select sid from loupanimage where sid=" + picture["sid"]));
@@ -348,8 +355,11 @@ namespace DravoLia.Tests
 			b.SubmitFile("upload", "d.gif", gif, "bnUp", "上 传");
 			string file = Db.Row("select name from jiazhuangpic where jiazhsid=" + sid)["name"].ToString();
 			int other;
-			Company(Unique.Name("g"), "3", out other).Get("/zhuang/laydel.aspx?sid=" + sid);
-			Assert.NotNull(Db.Row("select sid from jiazhuang where sid=" + sid));
+			Browser rival = Company(Unique.Name("g"), "3", out other);
+			rival.Get("/zhuang/laymod.aspx?sid=" + sid);
+			rival.Submit("txName", "别人改的", "dlType", "5", "Button1", "提 交");
+			rival.Get("/zhuang/laydel.aspx?sid=" + sid);
+			Assert.Equal("现代书房", Db.Row("select name from jiazhuang where sid=" + sid)["name"]);
 			b.Get("/zhuang/laydel.aspx?sid=" + sid);
 			Assert.Contains("删除成功", b.Html);
 			Assert.Null(Db.Row("select sid from jiazhuang where sid=" + sid));

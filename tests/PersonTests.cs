@@ -47,8 +47,12 @@ namespace DravoLia.Tests
 			Assert.Equal("改过的", Db.Row("select * from " + table + " where sid=" + sid)[column]);
 
 			int other;
-			Person(Unique.Name("h"), out other).Get("/twohouse/" + kind + "del.aspx?sid=" + sid);
-			Assert.NotNull(Db.Row("select sid from " + table + " where sid=" + sid));
+			Browser stranger = Person(Unique.Name("h"), out other);
+			stranger.Get("/twohouse/" + kind + "mod.aspx?sid=" + sid);
+			changed[fields.Length + 1] = "别人改的";
+			stranger.Submit(changed);
+			stranger.Get("/twohouse/" + kind + "del.aspx?sid=" + sid);
+			Assert.Equal("改过的", Db.Row("select * from " + table + " where sid=" + sid)[column]);
 			b.Get("/twohouse/" + kind + "del.aspx?sid=" + sid);
 			Assert.Contains("删除成功", b.Html);
 			Assert.Null(Db.Row("select * from " + table + " where sid=" + sid));

@@ -249,6 +249,11 @@ namespace Solrizo.DravoLia.Web.house
 
             LoupanBN list = new LoupanBN(Page);
             LoupanDT dt = list.Get(Convert.ToInt32(Hidden2.Value));
+            if (dt.companyid != Convert.ToInt32(Session["Company.ID"]))
+            {
+                Response.Redirect("houselist.aspx");
+                return;
+            }
 
             try
             {

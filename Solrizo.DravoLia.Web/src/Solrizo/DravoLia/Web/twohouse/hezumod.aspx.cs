@@ -79,6 +79,11 @@ namespace Solrizo.DravoLia.Web.twohouse
 			Solrizo.DravoLia.Business.HousehezuBN hHousehezuBN=new Solrizo.DravoLia.Business.HousehezuBN(this.Page);
 			Solrizo.DravoLia.Structure.HousehezuDT hHousehezuDT=hHousehezuBN.Get(Convert.ToInt32(Hidden1.Value));
 
+			if(hHousehezuDT.memsid!=Convert.ToInt32(Session["Geren.ID"]) || hHousehezuDT.memtype!="个人")
+			{
+				Response.Redirect("hezulist.aspx");
+				return;
+			}
 			if(dlsex.SelectedIndex==0)
 			    hHousehezuDT.xing=txxing.Value+"先生";
 			else

@@ -127,6 +127,11 @@ namespace Solrizo.DravoLia.Web.twohouse
 		{
 			Solrizo.DravoLia.Business.HousehireBN hHousehireBN=new Solrizo.DravoLia.Business.HousehireBN(this.Page);
 			Solrizo.DravoLia.Structure.HousehireDT hHousehireDT=hHousehireBN.Get(Convert.ToInt32(Hidden1.Value));
+			if(hHousehireDT.memsid!=Convert.ToInt32(Session["Geren.ID"]) || hHousehireDT.memtype!="个人")
+			{
+				Response.Redirect("hirelist.aspx");
+				return;
+			}
 			hHousehireDT.housename=txname.Value;
 			hHousehireDT.housezone=dlzone.SelectedValue;
 			hHousehireDT.type=dltype.SelectedValue;

@@ -162,6 +162,11 @@ namespace Solrizo.DravoLia.Web.twohouse
 		{
 			HousesellBN hb=new HousesellBN(this.Page);
 			HousesellDT ht=hb.Get(Convert.ToInt32(this.Hidden1.Value));
+			if(ht.memsid!=Convert.ToInt32(Session["Geren.ID"]) || ht.memtype!="个人")
+			{
+				Response.Redirect("selllist.aspx");
+				return;
+			}
 			ht.housename=txname.Value;
 			ht.housezone=this.dlzone.SelectedValue;
 			ht.type=this.dltype.SelectedValue;

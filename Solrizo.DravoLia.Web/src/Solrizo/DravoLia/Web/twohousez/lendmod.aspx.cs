@@ -135,6 +135,11 @@ namespace Solrizo.DravoLia.Web.twohousez
 		{
 			HouselendBN bn = new HouselendBN(this.Page);
 			HouselendDT dt = bn.Get(System.Convert.ToInt32(Hidden1.Value));
+			if(dt.memsid != System.Convert.ToInt32(Session["Company.ID"]) || dt.memtype != "中介")
+			{
+				Response.Redirect("lendlist.aspx");
+				return;
+			}
 
 			dt.housename = txname.Value;
 			dt.housezone = dlzone.SelectedValue;

@@ -147,6 +147,11 @@ namespace Solrizo.DravoLia.Web.twohousez
 		{
 			HousesellBN bn = new HousesellBN(this);
 			HousesellDT hdt = bn.Get(Convert.ToInt32(Hidden1.Value)); 
+			if(hdt.memsid != Convert.ToInt32(Session["Company.ID"]) || hdt.memtype != "中介")
+			{
+				Response.Redirect("selllist.aspx");
+				return;
+			}
 			hdt.housename = txname.Value;			
 			hdt.housezone = dlzone.SelectedValue;
 			hdt.type = dltype.SelectedValue;

@@ -83,6 +83,11 @@ namespace Solrizo.DravoLia.Web.zhuang
 
 			JiazhuangBN zbn=new JiazhuangBN(this.Page);
 			JiazhuangDT zds=zbn.Get(Convert.ToInt32(this.hidSid.Value));
+			if(zds.companysid!=Convert.ToInt32(Session["Company.ID"]))
+			{
+				Response.Redirect("laylist.aspx");
+				return;
+			}
 			zds.name=this.txName.Value;
 			zds.type=this.dlType.SelectedValue;
 			zds.content=this.txContent.Value;
