@@ -79,6 +79,16 @@ namespace DravoLia.Tests
 		{
 			Assert.Equal(-99, new BbsDB.BbsDB().ExecuteCount("select count(*) from nosuchtable"));
 			Assert.Equal(-99, new BbsDB.BbsDB().ExecuteSql("update bbsuser set nosuchcolumn=1"));
+			BbsDB.BbsDB db = new BbsDB.BbsDB();
+			int rows;
+			Assert.ThrowsAny<Exception>(() => db.RunProcedure("nosuchprocedure", new IDataParameter[0], out rows));
+			Assert.True(db.ExecuteCount("select count(*) from bbsuser") >= 0);
+			Assert.ThrowsAny<Exception>(() => db.RunProcedure("nosuchprocedure", new IDataParameter[0]));
+			Assert.True(db.ExecuteCount("select count(*) from bbsuser") >= 0);
+			Assert.ThrowsAny<Exception>(() => db.RunProcedure("nosuchprocedure", new IDataParameter[0], new DataSet(), "t"));
+			Assert.True(db.ExecuteCount("select count(*) from bbsuser") >= 0);
+			Assert.Null(db.ExecuteSqlDataReader("select nosuchcolumn from bbsuser"));
+			Assert.True(db.ExecuteCount("select count(*) from bbsuser") >= 0);
 			Assert.ThrowsAny<Exception>(() => new HousesellBN(null).GetList("nosuchcolumn=1"));
 		}
 	}

@@ -314,6 +314,7 @@ namespace BbsDB
 			catch(Exception e)
 			{
 				debug("异常信息为："+e.ToString());
+				myConn.Close();
 				return null;
 			}
 			finally
@@ -421,10 +422,16 @@ namespace BbsDB
 		{
 			myConn.Open();
 			int result;
-			SqlCommand myCmd=BuildIntCommand(ProcName,parameters);
-			rowsAffected=myCmd.ExecuteNonQuery();
-			result=(int)myCmd.Parameters["ReturnValue"].Value;
-			myConn.Close();
+			try
+			{
+				SqlCommand myCmd=BuildIntCommand(ProcName,parameters);
+				rowsAffected=myCmd.ExecuteNonQuery();
+				result=(int)myCmd.Parameters["ReturnValue"].Value;
+			}
+			finally
+			{
+				myConn.Close();
+			}
 			return result;
 		}
 		/// <summary>
@@ -437,9 +444,17 @@ namespace BbsDB
 		{
 			myConn.Open();
 			SqlDataReader result;
-			SqlCommand myCmd=BuildQueryCommand(ProcName,parameters);
-			myCmd.CommandType=CommandType.StoredProcedure;
-			result=myCmd.ExecuteReader(CommandBehavior.CloseConnection);
+			try
+			{
+				SqlCommand myCmd=BuildQueryCommand(ProcName,parameters);
+				myCmd.CommandType=CommandType.StoredProcedure;
+				result=myCmd.ExecuteReader(CommandBehavior.CloseConnection);
+			}
+			catch
+			{
+				myConn.Close();
+				throw;
+			}
 			return result;
 
 		}
@@ -471,8 +486,14 @@ namespace BbsDB
 			myConn.Open();
 			SqlDataAdapter myAdapter=new SqlDataAdapter();
 			myAdapter.SelectCommand=BuildIntCommand(ProcName,parameters);
-			myAdapter.Fill(myDs,tableName);
-			myConn.Close();
+			try
+			{
+				myAdapter.Fill(myDs,tableName);
+			}
+			finally
+			{
+				myConn.Close();
+			}
 	
 		}
 
