@@ -288,6 +288,9 @@ namespace DravoLia.Tests
 			int rival;
 			Browser developer = Company(Unique.Name("e"), "1", out rival);
 			developer.Get("/house/housemod.aspx?sid=" + sid);
+			developer.SubmitFile("upLogo", "r.gif", gif, "bnLogo", "上 传");
+			Assert.Null(Db.Row("select sid from loupanimage where loupanid=" + sid + " and typeid=1"));
+			developer.Get("/house/housemod.aspx?sid=" + sid);
 			developer.Submit("txname", "别人改的", "bnSubmit", "提 交");
 			Assert.Equal("山景苑二期", Db.Row("select name from loupan where sid=" + sid)["name"]);
 			developer.Get("/house/imgdel.aspx?sid=" + picture["sid"]);
@@ -359,6 +362,9 @@ namespace DravoLia.Tests
 			rival.Get("/zhuang/laymod.aspx?sid=" + sid);
 			rival.Submit("txName", "别人改的", "dlType", "5", "Button1", "提 交");
 			rival.Get("/zhuang/laydel.aspx?sid=" + sid);
+			rival.Get("/zhuang/picmanage.aspx?sid=" + sid);
+			rival.SubmitFile("upload", "e.gif", gif, "bnUp", "上 传");
+			Assert.Equal(1, Convert.ToInt32(Db.Row("select count(*) n from jiazhuangpic where jiazhsid=" + sid)["n"]));
 			Assert.Equal("现代书房", Db.Row("select name from jiazhuang where sid=" + sid)["name"]);
 			b.Get("/zhuang/laydel.aspx?sid=" + sid);
 			Assert.Contains("删除成功", b.Html);

@@ -192,6 +192,11 @@ namespace Solrizo.DravoLia.Web.house
 
         public string UploadImg(System.Web.UI.HtmlControls.HtmlInputFile upload,int typeid)
         {
+            if (new LoupanBN(Page).Get(Convert.ToInt32(Hidden2.Value)).companyid != Convert.ToInt32(Session["Company.ID"]))
+            {
+                Response.Redirect("houselist.aspx");
+                return "";
+            }
             if (upload.PostedFile.FileName != null && upload.PostedFile.FileName != "")
             {
                 string type = "";

@@ -62,6 +62,11 @@ namespace Solrizo.DravoLia.Web.zhuang
 		}
 		private void bnUp_Click(object sender, System.EventArgs e)
 		{
+			if(new JiazhuangBN(this.Page).Get(System.Convert.ToInt32(hidSid.Value)).companysid!=System.Convert.ToInt32(Session["Company.ID"]))
+			{
+				Response.Redirect("laylist.aspx");
+				return;
+			}
 			if(upload.PostedFile.FileName!=null&&upload.PostedFile.FileName!="")
 			{
 				string ext="";
