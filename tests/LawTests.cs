@@ -82,6 +82,8 @@ namespace DravoLia.Tests
 			Assert.Contains("src=\"personinfo.aspx\"", lawyer.Html);
 			lawyer.Get("/house/info.aspx");
 			Assert.EndsWith("/house/nologin.aspx", lawyer.Url);
+			lawyer.Get("/law/lawyerdel.aspx?sid=" + sid);
+			Assert.EndsWith("/law/nologin.aspx", lawyer.Url);
 
 			Browser b = Login("1", "law", "law");
 			b.Get("/house/info.aspx");
