@@ -95,6 +95,11 @@ namespace Solrizo.DravoLia.Web.house
             Hidden1.Value = Session["Company.ID"].ToString();
 
             Hidden2.Value = Request["sid"].ToString();
+            if (this.Page.IsPostBack && new LoupanBN(Page).Get(Convert.ToInt32(Hidden2.Value)).companyid != Convert.ToInt32(Session["Company.ID"]))
+            {
+                Response.Redirect("houselist.aspx");
+                return;
+            }
 
 
             if (!this.Page.IsPostBack)
@@ -192,11 +197,6 @@ namespace Solrizo.DravoLia.Web.house
 
         public string UploadImg(System.Web.UI.HtmlControls.HtmlInputFile upload,int typeid)
         {
-            if (new LoupanBN(Page).Get(Convert.ToInt32(Hidden2.Value)).companyid != Convert.ToInt32(Session["Company.ID"]))
-            {
-                Response.Redirect("houselist.aspx");
-                return "";
-            }
             if (upload.PostedFile.FileName != null && upload.PostedFile.FileName != "")
             {
                 string type = "";
@@ -254,11 +254,6 @@ namespace Solrizo.DravoLia.Web.house
 
             LoupanBN list = new LoupanBN(Page);
             LoupanDT dt = list.Get(Convert.ToInt32(Hidden2.Value));
-            if (dt.companyid != Convert.ToInt32(Session["Company.ID"]))
-            {
-                Response.Redirect("houselist.aspx");
-                return;
-            }
 
             try
             {
