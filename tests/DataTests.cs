@@ -88,6 +88,8 @@ namespace DravoLia.Tests
 			Assert.ThrowsAny<Exception>(() => db.RunProcedure("nosuchprocedure", new IDataParameter[0], new DataSet(), "t"));
 			Assert.True(db.ExecuteCount("select count(*) from bbsuser") >= 0);
 			Assert.Null(db.ExecuteSqlDataReader("select nosuchcolumn from bbsuser"));
+			Assert.ThrowsAny<Exception>(() => db.ExecuteSqlDs("select nosuchcolumn from bbsuser", "t"));
+			Assert.ThrowsAny<Exception>(() => db.ExecuteSqlDsReapter("select nosuchcolumn from bbsuser", 0, 10, "t"));
 			Assert.True(db.ExecuteCount("select count(*) from bbsuser") >= 0);
 			Assert.ThrowsAny<Exception>(() => new HousesellBN(null).GetList("nosuchcolumn=1"));
 		}

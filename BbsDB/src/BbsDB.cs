@@ -198,7 +198,7 @@ namespace BbsDB
 			catch(Exception e)
 			{
 				debug("异常信息为："+e.ToString());
-				return new DataSet();
+				throw;
 			}
 			finally
 			{
@@ -229,7 +229,7 @@ namespace BbsDB
 			catch(Exception e)
 			{
 				debug("异常信息为："+e.ToString());
-				return new DataSet();
+				throw;
 			}
 			finally
 			{
@@ -258,7 +258,7 @@ namespace BbsDB
 			catch(Exception e)
 			{
 				debug("异常信息为："+e.ToString());
-				return new DataSet();
+				throw;
 			}
 			finally
 			{
